@@ -1,0 +1,82 @@
+// The host's part of the tablet app, on the headless stand-in platform: it hands the app a login
+// session, the controller stand-in and a screen factory, then prints the texts of the page that is
+// showing. Lines on standard input act as the user: "toque TEXTO" taps the element that shows the
+// text, "entrada N VALOR" types into the page's N-th entry, "voltar" presses back, "fundo" taps a
+// pop-up's background, "espere S" waits S seconds.
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text.Json;
+using System.Threading;
+using Rg.Plugins.Popup.Pages;
+using Solribex.Aplicacao.Irrigacao.Host;
+using Solribex.Aplicacao.Irrigacao.Irrigation;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
+using Solribex.Aplicacao.Login.Aplicacao.Login;
+using Solribex.Drawing.Application.Screens.SinglePrecision;
+using Xamarin.Forms;
+
+CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+PlataformaSemTela.Iniciar();
+
+// The controller's starting parameters: these, then a JSON file or Nome=Valor pairs on the command line.
+var parametros = new ParametrosDoDispositivo
+{
+    NomeDoProduto = "Água",
+    QuantidadeDeLinhas = 4,
+    QuantidadeDeValvulasPorLinhas = 10,
+    DistanciaEntreAsValvulasEmCentimetros = 50,
+    DistanciaEntreLinhas = 3,
+    TempoNoTesteDeCalibracaoPorSegundos = 10,
+    CapacidadeDoTanqueEmLitros = 1000,
+    CapacidadePresenteNoTanqueEmLitros = 750,
+    NivelDeAlarmeEmPorcentagem = 10,
+    VelocidadeMaxima = 8,
+    RaioDeIrrigacaoEmCentimetro = 30,
+    VolumePorPlantaEmLitros = 2,
+};
+foreach (var argumento in args)
+{
+    var par = argumento.Split('=', 2);
+    if (par.Length == 2)
+    {
+        var propriedade = typeof(ParametrosDoDispositivo).GetProperty(par[0]) ?? throw new ArgumentException($"No parameter {par[0]}.");
+        propriedade.SetValue(parametros, Convert.ChangeType(par[1], propriedade.PropertyType, CultureInfo.InvariantCulture));
+    }
+    else
+        parametros.CopiarDe(JsonSerializer.Deserialize<ParametrosDoDispositivo>(File.ReadAllText(argumento)));
+}
+
+var controlador = new ControladorIrrigacaoSimulado(parametros);
+var app = new App(new SessaoUsuario("Operador"), false, new SinglePrecisionScreenFactory(), controlador);
+Imprimir();
+
+string linha;
+while ((linha = Console.ReadLine()) != null)
+{
+    var partes = linha.Trim().Split(' ', 2);
+    var pagina = app.Contexto.CurrentPage;
+    switch (partes[0])
+    {
+        case "toque": Tela.Tocar(pagina, partes[1]); break;
+        case "entrada":
+            var entrada = partes[1].Split(' ', 2);
+            Tela.Elementos(pagina).OfType<Entry>().ElementAt(int.Parse(entrada[0]) - 1).Text = entrada[1];
+            break;
+        case "voltar": pagina.SendBackButtonPressed(); break;
+        case "fundo": _ = (pagina as PopupPage)?.SendBackgroundClick(); break;
+        case "espere": Thread.Sleep(TimeSpan.FromSeconds(double.Parse(partes[1], CultureInfo.InvariantCulture))); break;
+        default: Console.WriteLine($"? {linha}"); continue;
+    }
+    Imprimir();
+}
+
+void Imprimir()
+{
+    var pagina = app.Contexto.CurrentPage;
+    Tela.Dispor(pagina);
+    Console.WriteLine($"== {pagina.GetType().Name}");
+    foreach (var texto in Tela.Textos(pagina))
+        Console.WriteLine(texto);
+}

@@ -1,0 +1,33 @@
+using System.Windows.Input;
+
+namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
+{
+    public class SistemaPopUpViewModel : ModeloPopUp<Void>
+    {
+        private EstadosDoBotao estadoBtnConfiguracaoDispositivo;
+        private EstadosDoBotao estadoBtnConfiguracaoDeInstalacao;
+        private EstadosDoBotao estadoBtnSistemaVelocidadeDeTrabalho;
+        private EstadosDoBotao estadoBtnConfiguracaoDeMetas;
+        private EstadosDoBotao estadoBtnInformacao;
+
+        public EstadosDoBotao EstadoBtnConfiguracaoDispositivo { get => estadoBtnConfiguracaoDispositivo; set => SetProperty(ref estadoBtnConfiguracaoDispositivo, value); }
+
+        public EstadosDoBotao EstadoBtnConfiguracaoDeInstalacao { get => estadoBtnConfiguracaoDeInstalacao; set => SetProperty(ref estadoBtnConfiguracaoDeInstalacao, value); }
+
+        public EstadosDoBotao EstadoBtnSistemaVelocidadeDeTrabalho { get => estadoBtnSistemaVelocidadeDeTrabalho; set => SetProperty(ref estadoBtnSistemaVelocidadeDeTrabalho, value); }
+
+        public EstadosDoBotao EstadoBtnConfiguracaoDeMetas { get => estadoBtnConfiguracaoDeMetas; set => SetProperty(ref estadoBtnConfiguracaoDeMetas, value); }
+
+        public EstadosDoBotao EstadoBtnInformacao { get => estadoBtnInformacao; set => SetProperty(ref estadoBtnInformacao, value); }
+
+        public ICommand BtnConfiguracoesDispositivo { get; }
+
+        public ICommand BtnConfiguracaoDeInstalacao { get; }
+
+        public ICommand BtnConfigurarVelocidadeDeTrabalho { get; }
+
+        public ICommand BtnConfiguracaoDeMetas { get; }
+
+        public ICommand BtnInformacao { get; }
+    }
+}

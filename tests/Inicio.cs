@@ -1,0 +1,52 @@
+using System.Globalization;
+using System.Linq;
+using Rg.Plugins.Popup.Services;
+using Solribex.Aplicacao.Irrigacao.Host;
+using Solribex.Aplicacao.Irrigacao.Irrigation;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
+using Solribex.Aplicacao.Login.Aplicacao.Login;
+using Solribex.Drawing.Application.Screens.SinglePrecision;
+using Xamarin.Forms;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Irrigacao.Testes
+{
+    /// <summary>Starts the app as the example host does, on the headless platform.</summary>
+    public class Inicio
+    {
+        public Inicio()
+        {
+            // The headless platform has no main-thread loop, like the example host: no test runner's context either.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
+            PlataformaSemTela.Iniciar();
+            foreach (var popUp in PopupNavigation.Instance.PopupStack)
+                PopupNavigation.Instance.RemovePageAsync(popUp);
+            Controlador = new ControladorIrrigacaoSimulado(new ParametrosDoDispositivo
+            {
+                QuantidadeDeLinhas = 3,
+                QuantidadeDeValvulasPorLinhas = 10,
+                CapacidadeDoTanqueEmLitros = 1000,
+                CapacidadePresenteNoTanqueEmLitros = 250,
+                RaioDeIrrigacaoEmCentimetro = 30,
+                VolumePorPlantaEmLitros = 2,
+                TempoNoTesteDeCalibracaoPorSegundos = 0.3f,
+            });
+            App = new App(new SessaoUsuario("Operador"), false, new SinglePrecisionScreenFactory(), Controlador);
+            Tela.Dispor(Pagina);
+        }
+
+        public App App { get; }
+
+        public ControladorIrrigacaoSimulado Controlador { get; }
+
+        public IrrigationViewModel IrrigationViewModel => App.Contexto.Resolve<IrrigationViewModel>();
+
+        public Page Pagina => App.Contexto.CurrentPage;
+
+        public string[] Textos => Tela.Textos(Pagina).ToArray();
+
+        public void Tocar(string texto) => Tela.Tocar(Pagina, texto);
+    }
+}
