@@ -15,4 +15,8 @@ namespace Solribex.Presentation.View.Layout.XamarinForms.Controls
     public class ProportionalFrame : Frame
     {
     }
+
+    public class ProportionalEntry : Entry
+    {
+    }
 }

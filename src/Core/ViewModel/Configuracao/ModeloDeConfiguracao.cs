@@ -1,0 +1,46 @@
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Xamarin.Forms;
+
+namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao
+{
+    /// <summary>
+    /// A settings screen: it edits the clones of IrrigationViewModel, starting from the device's values.
+    /// Confirm copies the clones back and sends the parameters to the controller while ExibirCarregamento
+    /// shows; back drops the edits.
+    /// </summary>
+    public abstract class ModeloDeConfiguracao : ModeloApresentacao<Void, Void>
+    {
+        protected ModeloDeConfiguracao(IrrigationViewModel irrigationViewModel)
+        {
+            IrrigationViewModel = irrigationViewModel;
+            BtnConfirmar = new Command(async () => await ConfirmarAsync());
+        }
+
+        public IrrigationViewModel IrrigationViewModel { get; }
+
+        public ICommand BtnConfirmar { get; }
+
+        protected override void OnStart() => IrrigationViewModel.DescartarEdicao();
+
+        public override Task VoltarComBackButtonPressAsync(Void resultado)
+        {
+            IrrigationViewModel.DescartarEdicao();
+            return Finish(resultado);
+        }
+
+        private async Task ConfirmarAsync()
+        {
+            ExibirCarregamento = true;
+            try
+            {
+                await IrrigationViewModel.ConfirmarEdicaoAsync();
+            }
+            finally
+            {
+                ExibirCarregamento = false;
+            }
+            await Finish(Void.Value);
+        }
+    }
+}
