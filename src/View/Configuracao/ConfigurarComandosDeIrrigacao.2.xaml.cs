@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConfigurarComandosDeIrrigacao : ContentPage, 
         PresenterBase<ConfigurarComandosDeIrrigacaoViewModel, Void, Void>
     {
@@ -23,5 +22,11 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
             // inertia screen configures the presenter again.
             this.ConfigurarApresentador();
         }
+
+        /// <summary>
+        /// Reads the view model again through every binding of the page, so it shows the values that
+        /// the valve inertia screen left.
+        /// </summary>
+        private void ConfigurarApresentador() => OnPropertyChanged(nameof(ModeloApresentacao));
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Usecases.Configuracao.ConfigurarComandosDeIrrigacao;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.Layout.XamarinForms.Controls;
@@ -9,7 +8,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConfigurarComandosDeIrrigacao : ContentPage, PresenterBase<ConfigurarComandosDeIrrigacaoViewModel, Void, Void>, LifecycleStep<Void, Void>, IDisposable, PresenterHandle
     {
         /// <summary>

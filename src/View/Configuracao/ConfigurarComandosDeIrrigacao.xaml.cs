@@ -2,11 +2,9 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
-using Solribex.Display;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.Layout.XamarinForms;
 using Solribex.Presentation.View.UseCase;
-using Xamarin.CommunityToolkit.Extensions;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

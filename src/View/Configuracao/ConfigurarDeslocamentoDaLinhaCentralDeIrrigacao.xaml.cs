@@ -5,7 +5,6 @@ using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms.Xaml;
-using Void = Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Void;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
 {

@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel.DataAnnotations;
 using System.Threading;
 using System.Threading.Tasks;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;

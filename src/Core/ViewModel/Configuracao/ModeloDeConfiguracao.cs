@@ -29,12 +29,15 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao
             return Finish(resultado);
         }
 
+        /// <summary>Keeps the edits: by default every edit of the clones goes to the device and the controller.</summary>
+        protected virtual Task ConfirmarEdicaoAsync() => IrrigationViewModel.ConfirmarEdicaoAsync();
+
         private async Task ConfirmarAsync()
         {
             ExibirCarregamento = true;
             try
             {
-                await IrrigationViewModel.ConfirmarEdicaoAsync();
+                await ConfirmarEdicaoAsync();
             }
             finally
             {
