@@ -7,8 +7,6 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
 {
-    [UsingLifecycle]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ConfiguracaoAvancadaDeEnderecoLinha : ContentPage, PresenterBase<
                                                                 ConfiguracaoAvancadaDeEnderecoLinhaViewModel, int, Void>
     {
@@ -32,13 +30,6 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
         public ConfiguracaoAvancadaDeEnderecoLinha()
         {
             InitializeComponent();
-        }
-
-        /// <summary>
-        /// Empty because the page holds nothing that needs releasing.
-        /// </summary>
-        public void Dispose()
-        {
         }
 
     }

@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
-using Solribex.Drawing.Application.Pallet;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms;

@@ -57,6 +57,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
             // The map is cleared before the pickers open, so a cancelled import still discards the
             // previous map.
             ShapeUIMapaPlantas.Clear();
+            ModeloApresentacao.MapaDePlantas = null;
 
             // Both files are picked before anything is read, so cancelling either picker leaves
             // the map cleared and empty.
@@ -72,6 +73,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
                 // parser receives both together.
                 ShapeMap shapeMap = ShapefileParser.ReadShapeFile(streamShape, streamAttributes);
                 ShapeUIMapaPlantas.LoadShapefile(shapeMap);
+                ModeloApresentacao.MapaDePlantas = shapeMap;
                 ShapeUIMapaPlantas.Centralize();
             }
         }

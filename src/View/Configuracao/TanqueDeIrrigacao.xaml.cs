@@ -6,7 +6,6 @@ using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Void = Solribex.Drawing.Presenter.Void;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
 {

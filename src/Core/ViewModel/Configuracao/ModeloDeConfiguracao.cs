@@ -9,7 +9,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao
     /// Confirm copies the clones back and sends the parameters to the controller while ExibirCarregamento
     /// shows; back drops the edits.
     /// </summary>
-    public abstract class ModeloDeConfiguracao : ModeloApresentacao<Void, Void>
+    public abstract class ModeloDeConfiguracao<TEntrada> : ModeloApresentacao<TEntrada, Void>
     {
         protected ModeloDeConfiguracao(IrrigationViewModel irrigationViewModel)
         {
@@ -41,6 +41,14 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao
                 ExibirCarregamento = false;
             }
             await Finish(Void.Value);
+        }
+    }
+
+    /// <summary>A settings screen that takes no input.</summary>
+    public abstract class ModeloDeConfiguracao : ModeloDeConfiguracao<Void>
+    {
+        protected ModeloDeConfiguracao(IrrigationViewModel irrigationViewModel) : base(irrigationViewModel)
+        {
         }
     }
 }

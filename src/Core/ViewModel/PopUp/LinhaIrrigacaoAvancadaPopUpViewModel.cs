@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
 {
@@ -8,6 +9,14 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
         private EstadosDoBotao estadoConfigurarInerciaDaValvulaDeIrrigacaoLinha;
         private EstadosDoBotao estadoConfiguracaoDeTempoDeCalibracaoLinha;
         private EstadosDoBotao estadoTesteDeCalibracaoLinha;
+
+        public LinhaIrrigacaoAvancadaPopUpViewModel()
+        {
+            BtnConfigurarInerciaDaValvulaDeIrrigacaoLinha = ComandoDeTela<ConfigurarInerciaDaValvulaDeIrrigacaoLinhaViewModel, int, Void>(() => Linha, estado => EstadoConfigurarInerciaDaValvulaDeIrrigacaoLinha = estado);
+            BtnConfiguracaoDeTempoDeCalibracaoLinha = ComandoDeTela<ConfiguracaoDeTempoDeCalibracaoLinhaViewModel, int, Void>(() => Linha, estado => EstadoConfiguracaoDeTempoDeCalibracaoLinha = estado);
+            // The pop-up's address button shows EstadoTesteDeCalibracaoLinha.
+            BtnConfiguracaoAvancadaEndereco = ComandoDeTela<ConfiguracaoAvancadaDeEnderecoLinhaViewModel, int, Void>(() => Linha, estado => EstadoTesteDeCalibracaoLinha = estado);
+        }
 
         public int Linha { get => linha; private set => SetProperty(ref linha, value); }
 

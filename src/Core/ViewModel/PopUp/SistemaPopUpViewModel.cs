@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
 {
@@ -9,6 +10,12 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
         private EstadosDoBotao estadoBtnSistemaVelocidadeDeTrabalho;
         private EstadosDoBotao estadoBtnConfiguracaoDeMetas;
         private EstadosDoBotao estadoBtnInformacao;
+
+        public SistemaPopUpViewModel()
+        {
+            BtnConfigurarVelocidadeDeTrabalho = ComandoDeTela<ConfigurarVelocidadeDeTrabalhoViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnSistemaVelocidadeDeTrabalho = estado);
+            BtnConfiguracaoDeMetas = ComandoDeTela<ConfiguracaoDeMetasViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnConfiguracaoDeMetas = estado);
+        }
 
         public EstadosDoBotao EstadoBtnConfiguracaoDispositivo { get => estadoBtnConfiguracaoDispositivo; set => SetProperty(ref estadoBtnConfiguracaoDispositivo, value); }
 

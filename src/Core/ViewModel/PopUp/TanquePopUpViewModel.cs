@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
 {
@@ -6,6 +7,11 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
     {
         private EstadosDoBotao estadoBtnTanqueDeIrrigacao;
         private EstadosDoBotao estadoBtnConfiguracaoTanqueDeIrrigacao;
+
+        public TanquePopUpViewModel()
+        {
+            BtnTanqueDeIrrigacao = ComandoDeTela<TanqueDeIrrigacaoViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnTanqueDeIrrigacao = estado);
+        }
 
         public EstadosDoBotao EstadoBtnTanqueDeIrrigacao { get => estadoBtnTanqueDeIrrigacao; set => SetProperty(ref estadoBtnTanqueDeIrrigacao, value); }
 
