@@ -1,0 +1,242 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using NetTopologySuite.Features;
+using NetTopologySuite.Geometries;
+using Solribex.Aplicacao.Irrigacao.Host;
+using Solribex.Aplicacao.Irrigacao.Irrigation;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
+using Solribex.Aplicacao.Irrigacao.Irrigation.View;
+using Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao;
+using Solribex.Aplicacao.Irrigacao.Irrigation.View.PopUp;
+using Solribex.Mathematics.Infrastructure.Shapefile;
+using Solribex.Mathematics.Model.GeoMapping;
+using Solribex.Presentation.View.Components.XamarinForms;
+using Solribex.Presentation.View.Layout.XamarinForms.Controls;
+using Xamarin.Forms;
+using Xamarin.Forms.Shapes;
+using Xunit;
+using Void = Solribex.Void;
+
+namespace Irrigacao.Testes
+{
+    public class OperacaoTestes
+    {
+        private static async Task Esperar(Func<bool> condicao)
+        {
+            for (var i = 0; i < 100 && !condicao(); i++)
+                await Task.Delay(50);
+            Assert.True(condicao());
+        }
+
+        private static Entry[] Entradas(Inicio inicio) => Tela.Elementos(inicio.Pagina).OfType<Entry>().ToArray();
+
+        [Fact]
+        public async Task VelocidadeDeTrabalhoConfirmaEnviaComOBotaoPressionadoEnquantoAberta()
+        {
+            var inicio = new Inicio();
+            inicio.Tocar("Sistema");
+            var sistema = ((SistemaPopUp)inicio.Pagina).ModeloApresentacao;
+
+            inicio.Tocar("Velocidade de trabalho");
+            await Esperar(() => inicio.Pagina is ConfigurarVelocidadeDeTrabalho);
+            Assert.Equal(EstadosDoBotao.Pressionado, sistema.EstadoBtnSistemaVelocidadeDeTrabalho);
+            Entradas(inicio)[0].Text = "12,5";
+            inicio.Tocar("Confirmar");
+
+            await Esperar(() => inicio.Pagina is Root);
+            Assert.Equal(12.5f, inicio.Controlador.Parametros.VelocidadeMaxima);
+            Assert.Equal(EstadosDoBotao.Normal, sistema.EstadoBtnSistemaVelocidadeDeTrabalho);
+        }
+
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public async Task AvisoDeVelocidadeAbrePeloBotaoDeInformacaoEFechaPeloFundoOuVoltar(bool fundo)
+        {
+            var inicio = new Inicio();
+            inicio.Tocar("Sistema");
+            inicio.Tocar("Velocidade de trabalho");
+            await Esperar(() => inicio.Pagina is ConfigurarVelocidadeDeTrabalho);
+            var velocidade = (ConfigurarVelocidadeDeTrabalho)inicio.Pagina;
+
+            Tela.Tocar(Tela.Elementos(velocidade).OfType<ImageSolribex>().Single(i => i.SourcePath.EndsWith("icone_informacao.png")));
+
+            Assert.IsType<AvisoDeVelocidadeTrabalhoPopUp>(inicio.Pagina);
+            Assert.Contains("Aviso de velocidade", inicio.Textos);
+            Assert.Equal(EstadosDoBotao.Pressionado, velocidade.ModeloApresentacao.EstadoBtnInformacao);
+            var aviso = (AvisoDeVelocidadeTrabalhoPopUp)inicio.Pagina;
+            if (fundo)
+                await aviso.SendBackgroundClick();
+            else
+                aviso.SendBackButtonPressed();
+            await Esperar(() => inicio.Pagina == velocidade);
+            Assert.Equal(EstadosDoBotao.Normal, velocidade.ModeloApresentacao.EstadoBtnInformacao);
+        }
+
+        [Theory]
+        [InlineData(0, typeof(ConfigurarMetasDeVelocidade), "Metas de velocidade")]
+        [InlineData(1, typeof(ConfigurarMetasDeAreaTrabalhada), "Metas de área trabalhada")]
+        [InlineData(2, typeof(ConfigurarMetasDeRendimento), "Metas de rendimento")]
+        public async Task MetaConfirmadaVoltaNaTelaEVoltarDescartaAEdicao(int linha, Type tela, string titulo)
+        {
+            var inicio = new Inicio();
+            Func<DispositivoAplicando, Meta> meta = new Func<DispositivoAplicando, Meta>[] { d => d.MetasSensor.Velocidade, d => d.MetasIndicador.AreaTrabalhada, d => d.MetasIndicador.Rendimento }[linha];
+            inicio.Tocar("Sistema");
+            inicio.Tocar("Configuração de metas");
+            await Esperar(() => inicio.Pagina is ConfiguracaoDeMetas);
+            var metas = (ConfiguracaoDeMetas)inicio.Pagina;
+            Func<Element> configurar = () => Tela.Elementos(metas).Where(e => Tela.Texto(e) == "Configurar").ElementAt(linha);
+
+            Tela.Tocar(configurar());
+            await Esperar(() => inicio.Pagina.GetType() == tela);
+            Assert.Contains(titulo, inicio.Textos);
+            var entradas = Entradas(inicio);
+            entradas[0].Text = "9";
+            entradas[1].Text = "3";
+            entradas[2].Text = "0,5";
+            inicio.Tocar("Confirmar");
+            await Esperar(() => inicio.Pagina == metas);
+            var confirmada = meta(inicio.IrrigationViewModel.DispositivoAplicando);
+            Assert.Equal((9f, 3f, 0.5f), (confirmada.Maximo, confirmada.Minimo, confirmada.Desvio));
+
+            Tela.Tocar(configurar());
+            await Esperar(() => inicio.Pagina.GetType() == tela);
+            Assert.Equal(new[] { "9", "3", "0,5" }, Entradas(inicio).Select(e => e.Text));
+            Entradas(inicio)[0].Text = "20";
+            inicio.Pagina.SendBackButtonPressed();
+            await Esperar(() => inicio.Pagina == metas);
+            Assert.Equal(9f, meta(inicio.IrrigationViewModel.DispositivoAplicandoClone).Maximo);
+        }
+
+        [Fact]
+        public async Task EncherOTanqueAtualizaONoDoTanque()
+        {
+            var inicio = new Inicio();
+            inicio.Tocar("Tanque");
+            inicio.Tocar("Encher");
+            await Esperar(() => inicio.Pagina is TanqueDeIrrigacao);
+
+            Entradas(inicio)[0].Text = "600";
+            inicio.Tocar("Confirmar");
+
+            await Esperar(() => inicio.Pagina is Root);
+            Assert.Contains("600,00 litros", inicio.Textos);
+            Assert.Contains("60,00 %", inicio.Textos);
+        }
+
+        [Theory]
+        [InlineData("Inércia das válvulas", "Inércia das válvulas - Linha 2", new[] { nameof(ParametrosDoDispositivo.TempoParaAberturaDaValvulaPorLinhaEmMilissegundos), nameof(ParametrosDoDispositivo.TempoParaFechamentoDaValvulaPorLinhaEmMilissegundos) })]
+        [InlineData("Tempo de calibração", "Tempo de calibração - Linha 2", new[] { nameof(ParametrosDoDispositivo.TempoNoTesteDeCalibracaoPorSegundos) })]
+        [InlineData("Endereço", "Endereço 2", new string[0])]
+        public async Task ConfiguracaoDaLinhaAbreComONumeroDaLinhaEConfirmaOsParametros(string botao, string titulo, string[] parametros)
+        {
+            var inicio = new Inicio();
+            inicio.Tocar("Linha 2");
+            inicio.Tocar("Configuração avançada");
+            var avancada = ((LinhaIrrigacaoAvancadaPopUp)inicio.Pagina).ModeloApresentacao;
+
+            inicio.Tocar(botao);
+            await Esperar(() => inicio.Textos.Contains(titulo));
+            Assert.Contains(EstadosDoBotao.Pressionado, new[] { avancada.EstadoConfigurarInerciaDaValvulaDeIrrigacaoLinha, avancada.EstadoConfiguracaoDeTempoDeCalibracaoLinha, avancada.EstadoTesteDeCalibracaoLinha });
+            var entradas = Entradas(inicio);
+            Assert.Equal(parametros.Length, entradas.Length);
+            for (var i = 0; i < entradas.Length; i++)
+                entradas[i].Text = (40 + i).ToString();
+            inicio.Tocar("Confirmar");
+
+            await Esperar(() => inicio.Pagina is Root);
+            for (var i = 0; i < parametros.Length; i++)
+                Assert.Equal(40f + i, typeof(ParametrosDoDispositivo).GetProperty(parametros[i]).GetValue(inicio.Controlador.Parametros));
+        }
+
+        [Fact]
+        public async Task DoseTeoricaEditaADoseEExportaOMapaDePlantasComADose()
+        {
+            var inicio = new Inicio();
+            _ = inicio.App.Contexto.RunAsync<DoseTeoricaViewModel, Void, Void>(Void.Value);
+            await Esperar(() => inicio.Pagina is DoseTeorica);
+            var dose = (DoseTeorica)inicio.Pagina;
+            Tela.Dispor(dose);
+            var mapa = Tela.Elementos(dose).OfType<ShapefileMapUI>().Single();
+            Entradas(inicio)[0].Text = "3,5";
+            Entradas(inicio)[1].Text = "45";
+
+            // What ImportarShape does once the pickers hand it the two files.
+            var shapeMap = LerMapa(new Coordinate(0, 0), new Coordinate(100, 0), new Coordinate(100, 50));
+            mapa.LoadShapefile(shapeMap);
+            mapa.Centralize();
+            dose.ModeloApresentacao.MapaDePlantas = shapeMap;
+            var escala = mapa.Escala;
+            Tela.Tocar(Tela.Elementos(dose).OfType<ImageSolribex>().Single(i => i.Source?.EndsWith("zoomIn.png") == true));
+            Assert.Equal(2 * escala, mapa.Escala, 6);
+            inicio.Tocar("Exportar arquivo");
+
+            try
+            {
+                Assert.Equal(new[] { "Planta;X;Y;VolumePorPlantaEmLitros;RaioDeIrrigacaoEmCentimetro", "1;0;0;3.5;45", "2;100;0;3.5;45", "3;100;50;3.5;45" }, File.ReadAllLines(dose.ModeloApresentacao.ArquivoExportado));
+            }
+            finally
+            {
+                File.Delete(dose.ModeloApresentacao.ArquivoExportado);
+            }
+            inicio.Tocar("Confirmar");
+            await Esperar(() => inicio.Pagina is Root);
+            Assert.Equal((3.5f, 45d), (inicio.Controlador.Parametros.VolumePorPlantaEmLitros, inicio.Controlador.Parametros.RaioDeIrrigacaoEmCentimetro));
+        }
+
+        /// <summary>Writes a point shapefile with a name per plant, and reads it back through the parser.</summary>
+        private static ShapeMap LerMapa(params Coordinate[] plantas)
+        {
+            var pasta = Directory.CreateTempSubdirectory().FullName;
+            try
+            {
+                var feicoes = plantas.Select((c, i) => new Feature(new NetTopologySuite.Geometries.Point(c), new AttributesTable { { "Nome", "P" + (i + 1) } }));
+                NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures(feicoes, System.IO.Path.Combine(pasta, "plantas.shp"));
+                using (var shp = File.OpenRead(System.IO.Path.Combine(pasta, "plantas.shp")))
+                using (var dbf = File.OpenRead(System.IO.Path.Combine(pasta, "plantas.dbf")))
+                    return ShapefileParser.ReadShapeFile(shp, dbf);
+            }
+            finally
+            {
+                Directory.Delete(pasta, true);
+            }
+        }
+
+        [Fact]
+        public void ShapefileLidoTrazAsPlantasSeusAtributosEOsLimites()
+        {
+            var mapa = LerMapa(new Coordinate(10, 20), new Coordinate(30, 5));
+
+            Assert.Equal(new[] { "P1", "P2" }, mapa.Feicoes.Select(f => (string)f.Attributes["Nome"]));
+            Assert.Equal(new Coordinate(30, 5), mapa.Feicoes[1].Geometry.Coordinate);
+            Assert.Equal(new Envelope(10, 30, 5, 20), mapa.Limites);
+        }
+
+        [Fact]
+        public void MapaCentralizaPreenchendoOControleEOZoomMantemOCentro()
+        {
+            var mapa = new ShapefileMapUI();
+            mapa.Layout(new Xamarin.Forms.Rectangle(0, 0, 400, 300));
+            mapa.LoadShapefile(LerMapa(new Coordinate(0, 0), new Coordinate(100, 0), new Coordinate(100, 50)));
+            Assert.Equal(3, Tela.Elementos(mapa).OfType<Ellipse>().Count());
+
+            mapa.Centralize();
+            Assert.Equal(new Coordinate(50, 25), mapa.Centro);
+            Assert.Equal(ShapefileMapUI.Preenchimento * 4, mapa.Escala, 6);
+            Assert.Equal(new Xamarin.Forms.Point(20, 240), mapa.NaTela(new Coordinate(0, 0)));
+
+            mapa.ZoomIn();
+            Assert.Equal(new Xamarin.Forms.Point(200, 150), mapa.NaTela(mapa.Centro));
+            Assert.Equal(new Xamarin.Forms.Point(200 - 50 * 7.2, 150 + 25 * 7.2), mapa.NaTela(new Coordinate(0, 0)));
+            mapa.ZoomOut();
+            mapa.ZoomOut();
+            Assert.Equal(ShapefileMapUI.Preenchimento * 2, mapa.Escala, 6);
+
+            mapa.Clear();
+            Assert.Empty(Tela.Elementos(mapa).OfType<Ellipse>());
+        }
+    }
+}
