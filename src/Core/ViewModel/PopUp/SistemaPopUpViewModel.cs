@@ -15,6 +15,8 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
         {
             BtnConfiguracoesDispositivo = ComandoDeTela<ConfigurarComandosDeIrrigacaoViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnConfiguracaoDispositivo = estado);
             BtnConfiguracaoDeInstalacao = ComandoDeTela<ConfigurarInstalacaoViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnConfiguracaoDeInstalacao = estado);
+            BtnConfigurarVelocidadeDeTrabalho = ComandoDeTela<ConfigurarVelocidadeDeTrabalhoViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnSistemaVelocidadeDeTrabalho = estado);
+            BtnConfiguracaoDeMetas = ComandoDeTela<ConfiguracaoDeMetasViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnConfiguracaoDeMetas = estado);
         }
 
         public EstadosDoBotao EstadoBtnConfiguracaoDispositivo { get => estadoBtnConfiguracaoDispositivo; set => SetProperty(ref estadoBtnConfiguracaoDispositivo, value); }

@@ -11,6 +11,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
         public TanquePopUpViewModel()
         {
             BtnConfiguracaoTanqueDeIrrigacao = ComandoDeTela<ConfigurarTanqueDeIrrigacaoViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnConfiguracaoTanqueDeIrrigacao = estado);
+            BtnTanqueDeIrrigacao = ComandoDeTela<TanqueDeIrrigacaoViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnTanqueDeIrrigacao = estado);
         }
 
         public EstadosDoBotao EstadoBtnTanqueDeIrrigacao { get => estadoBtnTanqueDeIrrigacao; set => SetProperty(ref estadoBtnTanqueDeIrrigacao, value); }
