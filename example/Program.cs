@@ -2,7 +2,8 @@
 // session, the controller stand-in and a screen factory, then prints the texts of the page that is
 // showing. Lines on standard input act as the user: "toque TEXTO" taps the element that shows the
 // text, "entrada N VALOR" types into the page's N-th entry, "voltar" presses back, "fundo" taps a
-// pop-up's background, "espere S" waits S seconds.
+// pop-up's background, "espere S" waits S seconds, "responda TEXTO" answers the prompt showing,
+// "importe CAMINHO" gives the AB-line import the file that the tablet's file picker would return.
 using System;
 using System.Globalization;
 using System.IO;
@@ -13,6 +14,7 @@ using Rg.Plugins.Popup.Pages;
 using Solribex.Aplicacao.Irrigacao.Host;
 using Solribex.Aplicacao.Irrigacao.Irrigation;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
+using Solribex.Aplicacao.Irrigacao.Irrigation.View.Gerenciar;
 using Solribex.Aplicacao.Login.Aplicacao.Login;
 using Solribex.Drawing.Application.Screens.SinglePrecision;
 using Xamarin.Forms;
@@ -49,7 +51,8 @@ foreach (var argumento in args)
 }
 
 var controlador = new ControladorIrrigacaoSimulado(parametros);
-var app = new App(new SessaoUsuario("Operador"), false, new SinglePrecisionScreenFactory(), controlador);
+// The app's data folder (the AB lines), kept between runs.
+var app = new App(new SessaoUsuario("Operador"), false, new SinglePrecisionScreenFactory(), controlador, Path.Combine(Path.GetTempPath(), "irrigacao-exemplo"));
 Imprimir();
 
 string linha;
@@ -67,6 +70,8 @@ while ((linha = Console.ReadLine()) != null)
         case "voltar": pagina.SendBackButtonPressed(); break;
         case "fundo": _ = (pagina as PopupPage)?.SendBackgroundClick(); break;
         case "espere": Thread.Sleep(TimeSpan.FromSeconds(double.Parse(partes[1], CultureInfo.InvariantCulture))); break;
+        case "responda": DialogoDePergunta.Responder(partes.Length > 1 ? partes[1] : null); break;
+        case "importe": ((GerenciarRetaAB)pagina).ModeloApresentacao.ImportarArquivoAsync(partes[1]).Wait(); break;
         default: Console.WriteLine($"? {linha}"); continue;
     }
     Imprimir();
@@ -79,4 +84,6 @@ void Imprimir()
     Console.WriteLine($"== {pagina.GetType().Name}");
     foreach (var texto in Tela.Textos(pagina))
         Console.WriteLine(texto);
+    if (DialogoDePergunta.Aberta != null)
+        Console.WriteLine($"?? {DialogoDePergunta.Aberta.Title}: {DialogoDePergunta.Aberta.Message} [{DialogoDePergunta.Aberta.InitialValue}]");
 }

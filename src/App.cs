@@ -1,8 +1,10 @@
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Repository;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
 using Solribex.Aplicacao.Login.Aplicacao.Login;
 using Solribex.Drawing.Application.Screens.SinglePrecision;
 using Solribex.Presentation.View;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation
@@ -13,13 +15,15 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation
     /// </summary>
     public class App : Application
     {
-        public App(SessaoUsuario sessaoUsuario, bool alturaPontoCalculado, SinglePrecisionScreenFactory screenFactory, IControladorIrrigacao controlador)
+        public App(SessaoUsuario sessaoUsuario, bool alturaPontoCalculado, SinglePrecisionScreenFactory screenFactory, IControladorIrrigacao controlador, string pastaDeDados = null)
         {
             var navegacao = new NavigationPage();
             MainPage = navegacao;
             Contexto = new PresentationExecutionContext(navegacao, typeof(App).Assembly);
             Contexto.Register(controlador);
             Contexto.Register(new IrrigationViewModel(controlador));
+            // The app's data folder; a host without Xamarin.Essentials' file system hands in its own.
+            Contexto.Register(new RepositorioRetasAB(pastaDeDados ?? FileSystem.AppDataDirectory));
             _ = Contexto.RunAsync<RootViewModel, (SessaoUsuario, bool, SinglePrecisionScreenFactory), Void>((sessaoUsuario, alturaPontoCalculado, screenFactory));
         }
 

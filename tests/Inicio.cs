@@ -15,7 +15,8 @@ namespace Irrigacao.Testes
     /// <summary>Starts the app as the example host does, on the headless platform.</summary>
     public class Inicio
     {
-        public Inicio()
+        /// <param name="pastaDeDados">The app's data folder; a new temporary folder if none.</param>
+        public Inicio(string pastaDeDados = null)
         {
             // The headless platform has no main-thread loop, like the example host: no test runner's context either.
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
@@ -33,13 +34,16 @@ namespace Irrigacao.Testes
                 VolumePorPlantaEmLitros = 2,
                 TempoNoTesteDeCalibracaoPorSegundos = 0.3f,
             });
-            App = new App(new SessaoUsuario("Operador"), false, new SinglePrecisionScreenFactory(), Controlador);
+            PastaDeDados = pastaDeDados ?? System.IO.Directory.CreateTempSubdirectory("irrigacao").FullName;
+            App = new App(new SessaoUsuario("Operador"), false, new SinglePrecisionScreenFactory(), Controlador, PastaDeDados);
             Tela.Dispor(Pagina);
         }
 
         public App App { get; }
 
         public ControladorIrrigacaoSimulado Controlador { get; }
+
+        public string PastaDeDados { get; }
 
         public IrrigationViewModel IrrigationViewModel => App.Contexto.Resolve<IrrigationViewModel>();
 

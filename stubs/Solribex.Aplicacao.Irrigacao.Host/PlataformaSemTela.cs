@@ -26,6 +26,7 @@ namespace Solribex.Aplicacao.Irrigacao.Host
             Device.Info = new InformacaoDoDispositivo();
             Device.PlatformServices = new PlataformaSemTela();
             DependencyService.Register<RecursosDoSistema>();
+            DialogoDePergunta.Assinar();
         }
 
         public bool IsInvokeRequired => false;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Input;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.ComponenteIrrigacao;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Gerenciar;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp;
 using Solribex.Aplicacao.Login.Aplicacao.Login;
 using Solribex.Drawing.Application.Screens.SinglePrecision;
@@ -19,6 +20,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel
         private EstadosDoBotao estadoBtnSistema;
         private EstadosDoBotao estadoBtnConfiguracaoGps;
         private EstadosDoBotao estadoBtnTanque;
+        private EstadosDoBotao estadoBtnGerenciarRetaAB;
 
         public RootViewModel(IrrigationViewModel irrigationViewModel, PresentationExecutionContext contexto)
         {
@@ -41,6 +43,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel
             BtnConfiguracaoGps = ComandoDePopUp<Void>(GpsPopUp, _ => Void.Value, estado => EstadoBtnConfiguracaoGps = estado);
             BtnTanque = ComandoDePopUp<Void>(TanquePopUp, _ => Void.Value, estado => EstadoBtnTanque = estado);
             BtnLinhaDeIrrigacao = ComandoDePopUp(LinhaIrrigacao, numero => int.Parse((string)numero), _ => { });
+            BtnGerenciarRetaAB = new Command(async () => await AbrirTelaAsync<GerenciarRetaABViewModel, Void, Void>(Void.Value, estado => EstadoBtnGerenciarRetaAB = estado));
         }
 
         public IrrigationViewModel IrrigationViewModel { get; }
@@ -71,11 +74,15 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel
 
         public EstadosDoBotao EstadoBtnTanque { get => estadoBtnTanque; set => SetProperty(ref estadoBtnTanque, value); }
 
+        public EstadosDoBotao EstadoBtnGerenciarRetaAB { get => estadoBtnGerenciarRetaAB; set => SetProperty(ref estadoBtnGerenciarRetaAB, value); }
+
         public ICommand BtnSistema { get; }
 
         public ICommand BtnConfiguracaoGps { get; }
 
         public ICommand BtnTanque { get; }
+
+        public ICommand BtnGerenciarRetaAB { get; }
 
         /// <summary>Takes the tapped line's number.</summary>
         public ICommand BtnLinhaDeIrrigacao { get; }

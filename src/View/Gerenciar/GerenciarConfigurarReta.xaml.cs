@@ -1,9 +1,11 @@
+using System;
+using System.Threading;
+using System.Threading.Tasks;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Repository;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Repository.Core.DetalhesReta;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Repository.DetalhesReta;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Gerenciar;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.ModeloApresentacao.Gerenciar;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Traducao;
+using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
 using Xamarin.Forms.Xaml;
 using static Solribex.Presentation.View.Layout.XamarinForms.Controls.DataGrid.DataGrid;
@@ -27,6 +29,11 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Gerenciar
         }
 
         public GerenciarConfigurarRetaViewModel ModeloApresentacao { get; }
+
+        public void Dispose() {}
+        public Task<bool> Finish(Void result) => ModeloApresentacao.Finish(result);
+        public Task<bool> FinishWithError(Exception exception) => ModeloApresentacao.FinishWithError(exception);
+        public Task<Void> RunAsync(Void input, PresentationExecutionContext context, CancellationToken cancellationToken = default) => ModeloApresentacao.RunAsync(input, context, cancellationToken);
 
         /// <summary>
         /// Returning true stops the default back navigation, so leaving the page is left to the

@@ -1,4 +1,5 @@
 using System.Windows.Input;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Informacao;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
 {
@@ -9,6 +10,11 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
         private EstadosDoBotao estadoBtnSistemaVelocidadeDeTrabalho;
         private EstadosDoBotao estadoBtnConfiguracaoDeMetas;
         private EstadosDoBotao estadoBtnInformacao;
+
+        public SistemaPopUpViewModel()
+        {
+            BtnInformacao = ComandoDeTela<InformacaoDoGpsViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnInformacao = estado);
+        }
 
         public EstadosDoBotao EstadoBtnConfiguracaoDispositivo { get => estadoBtnConfiguracaoDispositivo; set => SetProperty(ref estadoBtnConfiguracaoDispositivo, value); }
 
