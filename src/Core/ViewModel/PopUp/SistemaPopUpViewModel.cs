@@ -1,5 +1,6 @@
 using System.Windows.Input;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Informacao;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
 {
@@ -17,6 +18,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
             BtnConfiguracaoDeInstalacao = ComandoDeTela<ConfigurarInstalacaoViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnConfiguracaoDeInstalacao = estado);
             BtnConfigurarVelocidadeDeTrabalho = ComandoDeTela<ConfigurarVelocidadeDeTrabalhoViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnSistemaVelocidadeDeTrabalho = estado);
             BtnConfiguracaoDeMetas = ComandoDeTela<ConfiguracaoDeMetasViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnConfiguracaoDeMetas = estado);
+            BtnInformacao = ComandoDeTela<InformacaoDoGpsViewModel, Void, Void>(() => Void.Value, estado => EstadoBtnInformacao = estado);
         }
 
         public EstadosDoBotao EstadoBtnConfiguracaoDispositivo { get => estadoBtnConfiguracaoDispositivo; set => SetProperty(ref estadoBtnConfiguracaoDispositivo, value); }
