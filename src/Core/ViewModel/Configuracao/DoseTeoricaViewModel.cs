@@ -23,6 +23,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao
         public DoseTeoricaViewModel(IrrigationViewModel irrigationViewModel) : base(irrigationViewModel)
         {
             BtnExportarArquivo = new Command(ExportarArquivo);
+            BtnDistanciaEntreLinhas = new Command(async () => await AbrirTelaAsync<ConfigurarDistanciaEntreLinhasViewModel, Void, Void>(Void.Value, estado => EstadoBtnDistanciaEntreLinhas = estado));
         }
 
         public EstadosDoBotao EstadoBtnDistanciaEntreLinhas { get => estadoBtnDistanciaEntreLinhas; set => SetProperty(ref estadoBtnDistanciaEntreLinhas, value); }
@@ -31,7 +32,6 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao
 
         public EstadosDoBotao EstadoBtnExportarArquivo { get => estadoBtnExportarArquivo; set => SetProperty(ref estadoBtnExportarArquivo, value); }
 
-        /// <summary>Opens ConfigurarDistanciaEntreLinhas; joined by the issue that brings that screen in.</summary>
         public ICommand BtnDistanciaEntreLinhas { get; }
 
         public ICommand BtnExportarArquivo { get; }
