@@ -1,5 +1,6 @@
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste;
 using Solribex.Aplicacao.Login.Aplicacao.Login;
 using Solribex.Drawing.Application.Screens.SinglePrecision;
 using Solribex.Presentation.View;
@@ -20,6 +21,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation
             Contexto = new PresentationExecutionContext(navegacao, typeof(App).Assembly);
             Contexto.Register(controlador);
             Contexto.Register(new IrrigationViewModel(controlador));
+            Contexto.Register(new ResultadosDosTestes(Contexto.Resolve<IrrigationViewModel>()));
             _ = Contexto.RunAsync<RootViewModel, (SessaoUsuario, bool, SinglePrecisionScreenFactory), Void>((sessaoUsuario, alturaPontoCalculado, screenFactory));
         }
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Windows.Input;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.ComponenteIrrigacao;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste;
 using Solribex.Aplicacao.Login.Aplicacao.Login;
 using Solribex.Drawing.Application.Screens.SinglePrecision;
 using Solribex.Presentation.View;
@@ -20,12 +21,13 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel
         private EstadosDoBotao estadoBtnConfiguracaoGps;
         private EstadosDoBotao estadoBtnTanque;
 
-        public RootViewModel(IrrigationViewModel irrigationViewModel, PresentationExecutionContext contexto)
+        public RootViewModel(IrrigationViewModel irrigationViewModel, PresentationExecutionContext contexto, ResultadosDosTestes resultadosDosTestes)
         {
             this.contexto = contexto;
             IrrigationViewModel = irrigationViewModel;
             NodoTanqueIrrigacao = new NodoTanqueIrrigacaoViewModel(irrigationViewModel);
             NodoIrrigacao = new NodoIrrigacaoViewModel(irrigationViewModel);
+            resultadosDosTestes.Acompanhar(NodoIrrigacao);
             irrigationViewModel.DispControlando.Parametros.PropertyChanged += AoMudarParametro;
             AtualizarLinhas();
 

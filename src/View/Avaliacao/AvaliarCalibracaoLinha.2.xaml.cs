@@ -4,15 +4,9 @@ using Xamarin.Forms.Xaml;
 
 using Xamarin.Forms.StyleSheets;
 using Solribex.Presentation.View;
-using Solribex.Presentation.View.Components.XamarinForms;
 using Solribex.Presentation.View.Layout.XamarinForms;
 using Solribex.Presentation.View.UseCase;
-using Solribex.Presentation.View.Utils;
-using Solribex.Presentation.ViewModel.UseCase;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Widget;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Avaliacao;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Core.UseCase.Avaliacao;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Infrastructure;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Avaliacao
 {

@@ -1,30 +1,16 @@
-using Solribex.Aplicacao.Irrigacao.Irrigation.Build;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Avaliacao;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
 using System;
 using System.Threading.Tasks;
-using Solribex.Drawing.Graphics.Pdf;
-using Solribex.Domain;
-using Solribex.Domain.Signals;
-using Solribex.Domain.Measures;
 
 using Solribex.Presentation.View.Layout;
-using Solribex.Presentation.View.Components;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Event.Avaliacao;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Dto;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Data;
 using System.Threading;
-using Solribex.Domain.Entities;
-using Solribex.Aplicacao.Irrigacao.Irrigation.IndicadorDesempenhoHelper;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Planejamento.Event;
-using Solribex.Aplicacao.Irrigacao.Irrigation.Data;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Avaliacao
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class AvaliarCalibracaoLinha : ContentPage, PresenterBase<AvaliarCalibracaoLinhaViewModel, int, Void>
     {
         /// <summary>

@@ -15,7 +15,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Teste {
             // The markup must load before the named element is looked up, or FindByName would find
             // nothing.
             global::Xamarin.Forms.Xaml.Extensions.LoadFromXaml(this, typeof(TesteDeVolumeLinha));
-            this.telaTesteDeVolumeLinha = this.FindByName<global::Xamarin.Forms.ContentPage>("telaTesteDeVolumeLinha");
+            this.telaTesteDeVolumeLinha = global::Xamarin.Forms.NameScopeExtensions.FindByName<global::Xamarin.Forms.ContentPage>(this, "telaTesteDeVolumeLinha");
         }
     }
 }

@@ -10,9 +10,6 @@ using Xamarin.Forms.Xaml;
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Teste {
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TesteDeVolumeLinha : ContentPage, PresenterBase<TesteDeVolumeLinhaViewModel, int, Void> {
-        [GeneratedCode("Xamarin.Forms.Build.Tasks.XamlG", "2.0.0.0")]
-        private ContentPage telaTesteDeVolumeLinha;
-
         public TesteDeVolumeLinha(TesteDeVolumeLinhaViewModel testeDeVolumeLinhaViewModel) {
             BindingContext = ModeloApresentacao = testeDeVolumeLinhaViewModel;
             InitializeComponent();

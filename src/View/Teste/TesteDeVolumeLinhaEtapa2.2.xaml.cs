@@ -2,14 +2,11 @@ using System;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
-using Xamarin.CommunityToolkit.Helpers;
-using Xamarin.CommunityToolkit.UI.Views;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Teste
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TesteDeVolumeLinhaEtapa2 : ContentPage, PresenterBase<TesteDeVolumeLinhaEtapa2ViewModel, Tuple<int, int>, Void>, PresenterHandle, LifecycleStep<Tuple<int, int>, Void>, IDisposable
     {
         /// <summary>

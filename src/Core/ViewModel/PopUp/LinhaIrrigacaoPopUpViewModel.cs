@@ -1,4 +1,6 @@
 using System.Windows.Input;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Avaliacao;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste;
 using Solribex.Presentation.View.UseCase;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
@@ -21,6 +23,9 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.PopUp
                 await Context.ShowAsync(popUpAvancado, Linha);
                 EstadoBtnConfiguracaoAvancada = EstadosDoBotao.Normal;
             });
+            BtnTesteDeCalibracaoLinha = ComandoDeTela<TesteDeCalibracaoLinhaViewModel, int, Void>(() => Linha, estado => EstadoBtnTesteDeCalibracao = estado);
+            BtnTesteDeVolumeLinha = ComandoDeTela<TesteDeVolumeLinhaViewModel, int, Void>(() => Linha, estado => EstadoBtnTesteDeVolume = estado);
+            BtnAvaliarCalibracaoLinha = ComandoDeTela<AvaliarCalibracaoLinhaViewModel, int, Void>(() => Linha, estado => EstadoBtnAvaliarCalibracao = estado);
         }
 
         public int Linha { get => linha; private set => SetProperty(ref linha, value); }
