@@ -33,17 +33,18 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste
         /// <summary>
         /// The test button: while the test runs, it stops it; otherwise, once the warning of
         /// <typeparamref name="TAviso"/> is answered yes, it runs the test with <paramref name="valvulas"/>,
-        /// the button in <paramref name="estadoTestando"/> meanwhile. True when the test ran to its end.
+        /// the button in <paramref name="estadoTestando"/> meanwhile; <paramref name="aoConcluir"/> runs when the
+        /// test ran to its end, before the button shows it.
         /// </summary>
-        protected async Task<bool> TestarAsync<TAviso>(IReadOnlyList<int> valvulas, Action<EstadosDoBotao> mudarEstado, EstadosDoBotao estadoTestando)
+        protected async Task TestarAsync<TAviso>(IReadOnlyList<int> valvulas, Action<EstadosDoBotao> mudarEstado, EstadosDoBotao estadoTestando, Action aoConcluir)
         {
             if (cancelamento != null)
             {
                 cancelamento.Cancel();
-                return false;
+                return;
             }
             if (!await AbrirTelaAsync<TAviso, Void, bool>(Void.Value, mudarEstado))
-                return false;
+                return;
             var esteTeste = cancelamento = new CancellationTokenSource();
             AoIniciarTeste();
             ValorAtualDaBarraDeProgresso = 0;
@@ -53,7 +54,8 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste
             {
                 await controlador.AbrirValvulasAsync(Linha, valvulas, TimeSpan.FromSeconds(Parametros.TempoNoTesteDeCalibracaoPorSegundos),
                     progresso => ValorAtualDaBarraDeProgresso = progresso, esteTeste.Token);
-                return !esteTeste.IsCancellationRequested;
+                if (!esteTeste.IsCancellationRequested)
+                    aoConcluir();
             }
             finally
             {

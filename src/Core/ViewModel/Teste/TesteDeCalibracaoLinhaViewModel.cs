@@ -23,8 +23,8 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste
             BtnCalibrar = new Command(async () =>
             {
                 var teste = (Valvulas: Parametros.QuantidadeDeValvulasPorLinhas, Segundos: (double)Parametros.TempoNoTesteDeCalibracaoPorSegundos);
-                if (await TestarAsync<AvisoTesteCalibracaoPopUpViewModel>(Enumerable.Range(1, teste.Valvulas).ToList(), estado => EstadoBtnCalibrar = estado, EstadosDoBotao.Desabilitado))
-                    testeConcluido = teste;
+                await TestarAsync<AvisoTesteCalibracaoPopUpViewModel>(Enumerable.Range(1, teste.Valvulas).ToList(), estado => EstadoBtnCalibrar = estado,
+                    EstadosDoBotao.Desabilitado, () => testeConcluido = teste);
             });
         }
 

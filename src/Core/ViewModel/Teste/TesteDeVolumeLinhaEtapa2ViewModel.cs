@@ -37,8 +37,8 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste
             BtnTestar = new Command(async () =>
             {
                 var valvulas = new[] { Math.Min(NumeroPrimeiraValvulaSelecionada, segundaValvula), Math.Max(NumeroPrimeiraValvulaSelecionada, segundaValvula) };
-                if (await TestarAsync<AvisoTesteVolumePopUpViewModel>(valvulas, estado => EstadoBtnTestar = estado, EstadosDoBotao.Erro))
-                    resultados.RegistrarTesteDeVolume(Linha);
+                await TestarAsync<AvisoTesteVolumePopUpViewModel>(valvulas, estado => EstadoBtnTestar = estado, EstadosDoBotao.Erro,
+                    () => resultados.RegistrarTesteDeVolume(Linha));
             });
         }
 
