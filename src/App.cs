@@ -1,6 +1,7 @@
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.Repository;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste;
 using Solribex.Aplicacao.Login.Aplicacao.Login;
 using Solribex.Drawing.Application.Screens.SinglePrecision;
 using Solribex.Presentation.View;
@@ -24,6 +25,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation
             Contexto.Register(new IrrigationViewModel(controlador));
             // The app's data folder; a host without Xamarin.Essentials' file system hands in its own.
             Contexto.Register(new RepositorioRetasAB(pastaDeDados ?? FileSystem.AppDataDirectory));
+            Contexto.Register(new ResultadosDosTestes(Contexto.Resolve<IrrigationViewModel>()));
             _ = Contexto.RunAsync<RootViewModel, (SessaoUsuario, bool, SinglePrecisionScreenFactory), Void>((sessaoUsuario, alturaPontoCalculado, screenFactory));
         }
 
