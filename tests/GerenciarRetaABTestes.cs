@@ -26,12 +26,12 @@ namespace Irrigacao.Testes
             inicio.Tocar(botao);
             inicio.Tocar("Informações");
 
-            Esperar(() => inicio.Pagina is InformacaoDoGps);
+            Inicio.Esperar(() => inicio.Pagina is InformacaoDoGps);
             Assert.Contains("Informações do GPS", inicio.Textos);
             Assert.Contains("09/01/2021", inicio.Textos);
             Assert.Contains("178º", inicio.Textos);
             inicio.Tocar("Voltar");
-            Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Root);
         }
 
         [Fact]
@@ -45,7 +45,7 @@ namespace Irrigacao.Testes
             inicio.Tocar("Talhão sul");
             inicio.Tocar("Confirmar");
 
-            Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Root);
             Assert.Equal("reta2.txt", Repositorio(inicio).ArquivoEmUso);
             Assert.Equal(EstadosDoBotao.Normal, ((Root)inicio.Pagina).ModeloApresentacao.EstadoBtnGerenciarRetaAB);
         }
@@ -58,11 +58,11 @@ namespace Irrigacao.Testes
 
             inicio.Tocar("Talhão norte");
             inicio.Tocar("Renomear");
-            Esperar(() => DialogoDePergunta.Aberta != null);
+            Inicio.Esperar(() => DialogoDePergunta.Aberta != null);
             Assert.Equal("Talhão norte", DialogoDePergunta.Aberta.InitialValue);
             DialogoDePergunta.Responder("Talhão leste");
 
-            Esperar(() => inicio.Textos.Contains("Talhão leste"));
+            Inicio.Esperar(() => inicio.Textos.Contains("Talhão leste"));
             Assert.DoesNotContain("Talhão norte", inicio.Textos);
             Assert.Equal(new[] { "Talhão leste", "Talhão sul" }, Repositorio(inicio).Listar().Select(r => r.NomeDaReta));
         }
@@ -102,10 +102,10 @@ namespace Irrigacao.Testes
             AbrirGerenciar(inicio);
 
             inicio.Tocar("Informação");
-            Esperar(() => inicio.Pagina is InformacaoDoGps);
+            Inicio.Esperar(() => inicio.Pagina is InformacaoDoGps);
 
             inicio.Pagina.SendBackButtonPressed();
-            Esperar(() => inicio.Pagina is GerenciarRetaAB);
+            Inicio.Esperar(() => inicio.Pagina is GerenciarRetaAB);
         }
 
         [Theory]
@@ -117,16 +117,16 @@ namespace Irrigacao.Testes
             AbrirGerenciar(inicio);
 
             inicio.Tocar("Configurar");
-            Esperar(() => inicio.Pagina is GerenciarConfigurarReta);
+            Inicio.Esperar(() => inicio.Pagina is GerenciarConfigurarReta);
             Assert.Contains("reta1.txt", inicio.Textos);
             inicio.Tocar("reta2.txt");
             Assert.Contains("Propriedades da reta reta2.txt", inicio.Textos);
             inicio.Tocar(botao);
 
-            Esperar(() => inicio.Pagina is GerenciarRetaAB);
+            Inicio.Esperar(() => inicio.Pagina is GerenciarRetaAB);
             Assert.Equal(guardada, Repositorio(inicio).ArquivoConfigurado);
             inicio.Tocar("Configurar");
-            Esperar(() => inicio.Pagina is GerenciarConfigurarReta);
+            Inicio.Esperar(() => inicio.Pagina is GerenciarConfigurarReta);
             Assert.Contains("Propriedades da reta " + guardada, inicio.Textos);
         }
 
@@ -142,7 +142,7 @@ namespace Irrigacao.Testes
 
             // No file picker on these machines: the button ends Erro, and the file goes in after the picker.
             inicio.Tocar("Importar arquivo");
-            Esperar(() => modelo.EstadoBtnImportarArquivo == EstadosDoBotao.Erro);
+            Inicio.Esperar(() => modelo.EstadoBtnImportarArquivo == EstadosDoBotao.Erro);
             await modelo.ImportarArquivoAsync(arquivo);
 
             Assert.Equal(estado, modelo.EstadoBtnImportarArquivo);
@@ -161,7 +161,7 @@ namespace Irrigacao.Testes
             inicio.Tocar("Talhão sul");
             inicio.Tocar("Exportar arquivo");
 
-            Esperar(() => File.Exists(exportado));
+            Inicio.Esperar(() => File.Exists(exportado));
             Assert.Equal(new[] { "2026-12-02 09:00:00;1.5;Talhão sul" }, File.ReadAllLines(exportado));
         }
 
@@ -192,17 +192,11 @@ namespace Irrigacao.Testes
         private static Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Gerenciar.GerenciarRetaABViewModel AbrirGerenciar(Inicio inicio)
         {
             inicio.Tocar("Gerenciar retas AB");
-            Esperar(() => inicio.Pagina is GerenciarRetaAB);
+            Inicio.Esperar(() => inicio.Pagina is GerenciarRetaAB);
             Tela.Dispor(inicio.Pagina);
             return ((GerenciarRetaAB)inicio.Pagina).ModeloApresentacao;
         }
 
         private static RepositorioRetasAB Repositorio(Inicio inicio) => inicio.App.Contexto.Resolve<RepositorioRetasAB>();
-
-        private static void Esperar(Func<bool> condicao)
-        {
-            for (var limite = DateTime.UtcNow.AddSeconds(5); !condicao(); Thread.Sleep(20))
-                Assert.True(DateTime.UtcNow < limite, "Timed out.");
-        }
     }
 }

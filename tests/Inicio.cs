@@ -51,6 +51,17 @@ namespace Irrigacao.Testes
 
         public string[] Textos => Tela.Textos(Pagina).ToArray();
 
+        public Entry[] Entradas => Tela.Elementos(Pagina).OfType<Entry>().ToArray();
+
         public void Tocar(string texto) => Tela.Tocar(Pagina, texto);
+
+        /// <summary>Waits up to five seconds for what the platform's timer or a task brings about.</summary>
+        public static void Esperar(System.Func<bool> condicao)
+        {
+            var relogio = System.Diagnostics.Stopwatch.StartNew();
+            while (!condicao() && relogio.Elapsed < System.TimeSpan.FromSeconds(5))
+                System.Threading.Thread.Sleep(20);
+            Xunit.Assert.True(condicao());
+        }
     }
 }

@@ -41,7 +41,7 @@ namespace Irrigacao.Testes
             Assert.Equal(Pressionado, botao.BackgroundColor);
 
             inicio.Tocar(saida);
-            Esperar(() => inicio.Pagina is ConfigurarInstalacao);
+            Inicio.Esperar(() => inicio.Pagina is ConfigurarInstalacao);
             Assert.NotEqual(Pressionado, botao.BackgroundColor);
         }
 
@@ -59,7 +59,7 @@ namespace Irrigacao.Testes
             else
                 inicio.Tocar(saida);
 
-            Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Root);
         }
 
         [Theory]
@@ -81,14 +81,14 @@ namespace Irrigacao.Testes
 
             Digitar(inicio, entrada, valor);
             Assert.True(tela.SendBackButtonPressed());
-            Esperar(() => inicio.Pagina != tela);
+            Inicio.Esperar(() => inicio.Pagina != tela);
             Assert.Equal(original, propriedade.GetValue(inicio.IrrigationViewModel.DispControlando.Parametros));
 
             Seguir(inicio, inicio.Pagina is Root ? caminho : caminho.Split('|').Last());
             tela = inicio.Pagina;
             Digitar(inicio, entrada, valor);
             inicio.Tocar("Confirmar");
-            Esperar(() => inicio.Pagina != tela);
+            Inicio.Esperar(() => inicio.Pagina != tela);
             Assert.Equal(esperado, propriedade.GetValue(inicio.Controlador.Parametros));
             Assert.Equal(esperado, propriedade.GetValue(inicio.IrrigationViewModel.DispControlando.Parametros));
         }
@@ -101,7 +101,7 @@ namespace Irrigacao.Testes
 
             Seguir(inicio, "3|5|10|12|Confirmar");
 
-            Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Root);
             Assert.Equal(5, inicio.Controlador.Parametros.QuantidadeDeLinhas);
             Assert.Equal(12, inicio.Controlador.Parametros.QuantidadeDeValvulasPorLinhas);
             Assert.Contains("Linha 5", inicio.Textos);
@@ -119,12 +119,12 @@ namespace Irrigacao.Testes
             Digitar(inicio, 0, "120");
             inicio.Tocar("Confirmar");
 
-            Esperar(() => inicio.Pagina == comandos);
+            Inicio.Esperar(() => inicio.Pagina == comandos);
             Assert.Equal(120f, inicio.Controlador.Parametros.TempoParaAberturaDaValvulaDoTanqueEmMilissegundos);
             Assert.Equal("", inicio.Controlador.Parametros.NomeDoProduto);
             Assert.Contains("Soja", inicio.Textos);
             inicio.Tocar("Confirmar");
-            Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Root);
             Assert.Equal("Soja", inicio.Controlador.Parametros.NomeDoProduto);
         }
 
@@ -145,7 +145,7 @@ namespace Irrigacao.Testes
                 await ((PopupPage)inicio.Pagina).SendBackgroundClick();
             else
                 Assert.True(inicio.Pagina.SendBackButtonPressed());
-            Esperar(() => inicio.Pagina == inercia);
+            Inicio.Esperar(() => inicio.Pagina == inercia);
         }
 
         [Theory]
@@ -159,7 +159,7 @@ namespace Irrigacao.Testes
             var propriedade = typeof(ParametrosDoDispositivo).GetProperty(parametro);
             propriedade.SetValue(inicio.IrrigationViewModel.DispControlando.Parametros, inicial);
             Seguir(inicio, Linhas + passo);
-            Assert.Equal(Math.Abs(inicial), ((Solribex.Presentation.View.Layout.XamarinForms.Controls.NumericEntry.Struct.Double.DoubleStructEntry)Entradas(inicio)[0]).Number);
+            Assert.Equal(Math.Abs(inicial), ((Solribex.Presentation.View.Layout.XamarinForms.Controls.NumericEntry.Struct.Double.DoubleStructEntry)inicio.Entradas[0]).Number);
 
             if (botao != null)
                 inicio.Tocar(botao);
@@ -170,7 +170,7 @@ namespace Irrigacao.Testes
             Assert.Equal(Pressionado, ((Frame)escolhido).BackgroundColor);
             Assert.EndsWith(imagem, Tela.Elementos(inicio.Pagina).OfType<ImageSolribex>().First().Source);
             inicio.Tocar("Confirmar");
-            Esperar(() => inicio.Pagina is ConfigurarLinhasDeIrrigacao);
+            Inicio.Esperar(() => inicio.Pagina is ConfigurarLinhasDeIrrigacao);
             Assert.Equal(esperado, (double)propriedade.GetValue(inicio.Controlador.Parametros), 6);
         }
 
@@ -196,7 +196,7 @@ namespace Irrigacao.Testes
             Digitar(inicio, 0, "2000");
             inicio.Tocar("Confirmar");
 
-            Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Root);
             Assert.Contains("12,50 %", inicio.Textos);
         }
 
@@ -216,16 +216,6 @@ namespace Irrigacao.Testes
             return Tela.Elementos(linha).OfType<View>().First(v => v.GestureRecognizers.Any());
         }
 
-        private static Entry[] Entradas(Inicio inicio) => Tela.Elementos(inicio.Pagina).OfType<Entry>().ToArray();
-
-        private static void Digitar(Inicio inicio, int entrada, string valor) => Entradas(inicio)[entrada].Text = valor;
-
-        private static void Esperar(Func<bool> condicao)
-        {
-            var relogio = Stopwatch.StartNew();
-            while (!condicao() && relogio.Elapsed < TimeSpan.FromSeconds(5))
-                Thread.Sleep(10);
-            Assert.True(condicao());
-        }
+        private static void Digitar(Inicio inicio, int entrada, string valor) => inicio.Entradas[entrada].Text = valor;
     }
 }

@@ -24,29 +24,20 @@ namespace Irrigacao.Testes
 {
     public class OperacaoTestes
     {
-        private static async Task Esperar(Func<bool> condicao)
-        {
-            for (var i = 0; i < 100 && !condicao(); i++)
-                await Task.Delay(50);
-            Assert.True(condicao());
-        }
-
-        private static Entry[] Entradas(Inicio inicio) => Tela.Elementos(inicio.Pagina).OfType<Entry>().ToArray();
-
         [Fact]
-        public async Task VelocidadeDeTrabalhoConfirmaEnviaComOBotaoPressionadoEnquantoAberta()
+        public void VelocidadeDeTrabalhoConfirmaEnviaComOBotaoPressionadoEnquantoAberta()
         {
             var inicio = new Inicio();
             inicio.Tocar("Sistema");
             var sistema = ((SistemaPopUp)inicio.Pagina).ModeloApresentacao;
 
             inicio.Tocar("Velocidade de trabalho");
-            await Esperar(() => inicio.Pagina is ConfigurarVelocidadeDeTrabalho);
+            Inicio.Esperar(() => inicio.Pagina is ConfigurarVelocidadeDeTrabalho);
             Assert.Equal(EstadosDoBotao.Pressionado, sistema.EstadoBtnSistemaVelocidadeDeTrabalho);
-            Entradas(inicio)[0].Text = "12,5";
+            inicio.Entradas[0].Text = "12,5";
             inicio.Tocar("Confirmar");
 
-            await Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Root);
             Assert.Equal(12.5f, inicio.Controlador.Parametros.VelocidadeMaxima);
             Assert.Equal(EstadosDoBotao.Normal, sistema.EstadoBtnSistemaVelocidadeDeTrabalho);
         }
@@ -59,7 +50,7 @@ namespace Irrigacao.Testes
             var inicio = new Inicio();
             inicio.Tocar("Sistema");
             inicio.Tocar("Velocidade de trabalho");
-            await Esperar(() => inicio.Pagina is ConfigurarVelocidadeDeTrabalho);
+            Inicio.Esperar(() => inicio.Pagina is ConfigurarVelocidadeDeTrabalho);
             var velocidade = (ConfigurarVelocidadeDeTrabalho)inicio.Pagina;
 
             Tela.Tocar(Tela.Elementos(velocidade).OfType<ImageSolribex>().Single(i => i.SourcePath.EndsWith("icone_informacao.png")));
@@ -72,7 +63,7 @@ namespace Irrigacao.Testes
                 await aviso.SendBackgroundClick();
             else
                 aviso.SendBackButtonPressed();
-            await Esperar(() => inicio.Pagina == velocidade);
+            Inicio.Esperar(() => inicio.Pagina == velocidade);
             Assert.Equal(EstadosDoBotao.Normal, velocidade.ModeloApresentacao.EstadoBtnInformacao);
         }
 
@@ -80,49 +71,49 @@ namespace Irrigacao.Testes
         [InlineData(0, typeof(ConfigurarMetasDeVelocidade), "Metas de velocidade")]
         [InlineData(1, typeof(ConfigurarMetasDeAreaTrabalhada), "Metas de área trabalhada")]
         [InlineData(2, typeof(ConfigurarMetasDeRendimento), "Metas de rendimento")]
-        public async Task MetaConfirmadaVoltaNaTelaEVoltarDescartaAEdicao(int linha, Type tela, string titulo)
+        public void MetaConfirmadaVoltaNaTelaEVoltarDescartaAEdicao(int linha, Type tela, string titulo)
         {
             var inicio = new Inicio();
             Func<DispositivoAplicando, Meta> meta = new Func<DispositivoAplicando, Meta>[] { d => d.MetasSensor.Velocidade, d => d.MetasIndicador.AreaTrabalhada, d => d.MetasIndicador.Rendimento }[linha];
             inicio.Tocar("Sistema");
             inicio.Tocar("Configuração de metas");
-            await Esperar(() => inicio.Pagina is ConfiguracaoDeMetas);
+            Inicio.Esperar(() => inicio.Pagina is ConfiguracaoDeMetas);
             var metas = (ConfiguracaoDeMetas)inicio.Pagina;
             Func<Element> configurar = () => Tela.Elementos(metas).Where(e => Tela.Texto(e) == "Configurar").ElementAt(linha);
 
             Tela.Tocar(configurar());
-            await Esperar(() => inicio.Pagina.GetType() == tela);
+            Inicio.Esperar(() => inicio.Pagina.GetType() == tela);
             Assert.Contains(titulo, inicio.Textos);
-            var entradas = Entradas(inicio);
+            var entradas = inicio.Entradas;
             entradas[0].Text = "9";
             entradas[1].Text = "3";
             entradas[2].Text = "0,5";
             inicio.Tocar("Confirmar");
-            await Esperar(() => inicio.Pagina == metas);
+            Inicio.Esperar(() => inicio.Pagina == metas);
             var confirmada = meta(inicio.IrrigationViewModel.DispositivoAplicando);
             Assert.Equal((9f, 3f, 0.5f), (confirmada.Maximo, confirmada.Minimo, confirmada.Desvio));
 
             Tela.Tocar(configurar());
-            await Esperar(() => inicio.Pagina.GetType() == tela);
-            Assert.Equal(new[] { "9", "3", "0,5" }, Entradas(inicio).Select(e => e.Text));
-            Entradas(inicio)[0].Text = "20";
+            Inicio.Esperar(() => inicio.Pagina.GetType() == tela);
+            Assert.Equal(new[] { "9", "3", "0,5" }, inicio.Entradas.Select(e => e.Text));
+            inicio.Entradas[0].Text = "20";
             inicio.Pagina.SendBackButtonPressed();
-            await Esperar(() => inicio.Pagina == metas);
+            Inicio.Esperar(() => inicio.Pagina == metas);
             Assert.Equal(9f, meta(inicio.IrrigationViewModel.DispositivoAplicandoClone).Maximo);
         }
 
         [Fact]
-        public async Task EncherOTanqueAtualizaONoDoTanque()
+        public void EncherOTanqueAtualizaONoDoTanque()
         {
             var inicio = new Inicio();
             inicio.Tocar("Tanque");
             inicio.Tocar("Encher");
-            await Esperar(() => inicio.Pagina is TanqueDeIrrigacao);
+            Inicio.Esperar(() => inicio.Pagina is TanqueDeIrrigacao);
 
-            Entradas(inicio)[0].Text = "600";
+            inicio.Entradas[0].Text = "600";
             inicio.Tocar("Confirmar");
 
-            await Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Root);
             Assert.Contains("600,00 litros", inicio.Textos);
             Assert.Contains("60,00 %", inicio.Textos);
         }
@@ -131,7 +122,7 @@ namespace Irrigacao.Testes
         [InlineData("Inércia das válvulas", "Inércia das válvulas - Linha 2", new[] { nameof(ParametrosDoDispositivo.TempoParaAberturaDaValvulaPorLinhaEmMilissegundos), nameof(ParametrosDoDispositivo.TempoParaFechamentoDaValvulaPorLinhaEmMilissegundos) })]
         [InlineData("Tempo de calibração", "Tempo de calibração - Linha 2", new[] { nameof(ParametrosDoDispositivo.TempoNoTesteDeCalibracaoPorSegundos) })]
         [InlineData("Endereço", "Endereço 2", new string[0])]
-        public async Task ConfiguracaoDaLinhaAbreComONumeroDaLinhaEConfirmaOsParametros(string botao, string titulo, string[] parametros)
+        public void ConfiguracaoDaLinhaAbreComONumeroDaLinhaEConfirmaOsParametros(string botao, string titulo, string[] parametros)
         {
             var inicio = new Inicio();
             inicio.Tocar("Linha 2");
@@ -139,30 +130,29 @@ namespace Irrigacao.Testes
             var avancada = ((LinhaIrrigacaoAvancadaPopUp)inicio.Pagina).ModeloApresentacao;
 
             inicio.Tocar(botao);
-            await Esperar(() => inicio.Textos.Contains(titulo));
+            Inicio.Esperar(() => inicio.Textos.Contains(titulo));
             Assert.Contains(EstadosDoBotao.Pressionado, new[] { avancada.EstadoConfigurarInerciaDaValvulaDeIrrigacaoLinha, avancada.EstadoConfiguracaoDeTempoDeCalibracaoLinha, avancada.EstadoTesteDeCalibracaoLinha });
-            var entradas = Entradas(inicio);
+            var entradas = inicio.Entradas;
             Assert.Equal(parametros.Length, entradas.Length);
             for (var i = 0; i < entradas.Length; i++)
                 entradas[i].Text = (40 + i).ToString();
             inicio.Tocar("Confirmar");
 
-            await Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Root);
             for (var i = 0; i < parametros.Length; i++)
                 Assert.Equal(40f + i, typeof(ParametrosDoDispositivo).GetProperty(parametros[i]).GetValue(inicio.Controlador.Parametros));
         }
 
         [Fact]
-        public async Task DoseTeoricaEditaADoseEExportaOMapaDePlantasComADose()
+        public void DoseTeoricaEditaADoseEExportaOMapaDePlantasComADose()
         {
             var inicio = new Inicio();
-            _ = inicio.App.Contexto.RunAsync<DoseTeoricaViewModel, Void, Void>(Void.Value);
-            await Esperar(() => inicio.Pagina is DoseTeorica);
-            var dose = (DoseTeorica)inicio.Pagina;
+            AbrirDaAvaliacao(inicio, "Dose teórica");
+            var dose = Assert.IsType<DoseTeorica>(inicio.Pagina);
             Tela.Dispor(dose);
             var mapa = Tela.Elementos(dose).OfType<ShapefileMapUI>().Single();
-            Entradas(inicio)[0].Text = "3,5";
-            Entradas(inicio)[1].Text = "45";
+            inicio.Entradas[0].Text = "3,5";
+            inicio.Entradas[1].Text = "45";
 
             // What ImportarShape does once the pickers hand it the two files.
             var shapeMap = LerMapa(new Coordinate(0, 0), new Coordinate(100, 0), new Coordinate(100, 50));
@@ -183,8 +173,36 @@ namespace Irrigacao.Testes
                 File.Delete(dose.ModeloApresentacao.ArquivoExportado);
             }
             inicio.Tocar("Confirmar");
-            await Esperar(() => inicio.Pagina is Root);
+            Inicio.Esperar(() => inicio.Pagina is Solribex.Aplicacao.Irrigacao.Irrigation.View.Avaliacao.AvaliarCalibracaoLinha);
             Assert.Equal((3.5f, 45d), (inicio.Controlador.Parametros.VolumePorPlantaEmLitros, inicio.Controlador.Parametros.RaioDeIrrigacaoEmCentimetro));
+        }
+
+        [Fact]
+        public void AvaliacaoAbreVelocidadeEDoseTeoricaQueAbreADistanciaEntreLinhas()
+        {
+            var inicio = new Inicio();
+            AbrirDaAvaliacao(inicio, "Velocidade de trabalho");
+            Assert.IsType<ConfigurarVelocidadeDeTrabalho>(inicio.Pagina);
+            inicio.Pagina.SendBackButtonPressed();
+
+            AbrirDaAvaliacao(inicio, "Dose teórica");
+            var dose = Assert.IsType<DoseTeorica>(inicio.Pagina);
+            inicio.Tocar(Solribex.Aplicacao.Irrigacao.Irrigation.Traducao.ListaTextos.DoseTeoricaDistanciaEntreLinhas);
+            Assert.IsType<ConfigurarDistanciaEntreLinhas>(inicio.Pagina);
+            Assert.Equal(EstadosDoBotao.Pressionado, dose.ModeloApresentacao.EstadoBtnDistanciaEntreLinhas);
+            inicio.Pagina.SendBackButtonPressed();
+            Assert.Same(dose, inicio.Pagina);
+        }
+
+        /// <summary>Opens the evaluation of line 1 from the main screen and taps its button showing <paramref name="botao"/>.</summary>
+        private static void AbrirDaAvaliacao(Inicio inicio, string botao)
+        {
+            if (!(inicio.Pagina is Solribex.Aplicacao.Irrigacao.Irrigation.View.Avaliacao.AvaliarCalibracaoLinha))
+            {
+                inicio.Tocar("Linha 1");
+                inicio.Tocar("Avaliar calibração");
+            }
+            Tela.Tocar(Tela.Elementos(inicio.Pagina).Last(e => Tela.Texto(e) == botao));
         }
 
         /// <summary>Writes a point shapefile with a name per plant, and reads it back through the parser.</summary>

@@ -39,7 +39,7 @@ namespace Irrigacao.Testes
             Assert.Equal(Enumerable.Range(1, 10), inicio.Controlador.ValvulasAbertas?.Valvulas);
             Assert.False(Entrada(inicio).IsEnabled);
             Assert.False(Tela.Elementos(inicio.Pagina).OfType<Cabecalho>().Single().IsEnabled);
-            Esperar(() => inicio.Textos.Contains("Calibrar"));
+            Inicio.Esperar(() => inicio.Textos.Contains("Calibrar"));
             Assert.Equal("100 %", Barra(inicio).Legenda);
             Assert.Null(inicio.Controlador.ValvulasAbertas);
 
@@ -75,7 +75,7 @@ namespace Irrigacao.Testes
             Assert.Contains("Parar", inicio.Textos);
             Assert.Equal(3, inicio.Controlador.ValvulasAbertas?.Linha);
             Assert.Equal(new[] { 4, 5 }, inicio.Controlador.ValvulasAbertas?.Valvulas);
-            Esperar(() => inicio.Textos.Contains("Testar"));
+            Inicio.Esperar(() => inicio.Textos.Contains("Testar"));
             Assert.Null(inicio.Controlador.ValvulasAbertas);
 
             inicio.Tocar("Voltar");
@@ -113,14 +113,14 @@ namespace Irrigacao.Testes
             var pagina = inicio.Pagina;
             inicio.Tocar(teste == "Teste de volume" ? "Testar" : "Calibrar");
             inicio.Tocar("Sim");
-            Esperar(() => Barra(inicio).ValorAtual > 0);
+            Inicio.Esperar(() => Barra(inicio).ValorAtual > 0);
 
             if (parar == "voltar")
                 pagina.SendBackButtonPressed();
             else
                 inicio.Tocar(parar);
 
-            Esperar(() => inicio.Controlador.ValvulasAbertas == null);
+            Inicio.Esperar(() => inicio.Controlador.ValvulasAbertas == null);
             Assert.True(Barra(pagina).ValorAtual < 100);
             if (parar == "voltar")
                 Assert.IsType<Root>(inicio.Pagina);
@@ -226,7 +226,7 @@ namespace Irrigacao.Testes
         {
             inicio.Tocar(botao);
             inicio.Tocar("Sim");
-            Esperar(() => inicio.Textos.Contains(botao));
+            Inicio.Esperar(() => inicio.Textos.Contains(botao));
         }
 
         private static Entry Entrada(Inicio inicio) => Tela.Elementos(inicio.Pagina).OfType<Entry>().Single();
@@ -241,13 +241,5 @@ namespace Irrigacao.Testes
                 ? grade.Children.OfType<Label>().Where(c => Grid.GetRow(c) > 0).GroupBy(Grid.GetRow)
                     .Select(l => (l.OrderBy(Grid.GetColumn).Select(c => c.Text).ToArray(), l.First().BackgroundColor)).ToArray()
                 : null;
-
-        private static void Esperar(Func<bool> condicao)
-        {
-            var relogio = Stopwatch.StartNew();
-            while (!condicao() && relogio.Elapsed < TimeSpan.FromSeconds(5))
-                Thread.Sleep(20);
-            Assert.True(condicao());
-        }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Input;
+using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Teste;
 using Xamarin.Forms;
 
@@ -21,6 +22,16 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Avaliacao
             BtnTesteDeCalibracao = new Command(async () =>
             {
                 await AbrirTelaAsync<TesteDeCalibracaoLinhaViewModel, int, Void>(Linha, estado => EstadoBtnTesteCalibracao = estado);
+                Atualizar();
+            });
+            BtnVelocidadeDeTrabalho = new Command(async () =>
+            {
+                await AbrirTelaAsync<ConfigurarVelocidadeDeTrabalhoViewModel, Void, Void>(Void.Value, estado => EstadoBtnVelocidadeTrabalho = estado);
+                Atualizar();
+            });
+            BtnDoseTeorica = new Command(async () =>
+            {
+                await AbrirTelaAsync<DoseTeoricaViewModel, Void, Void>(Void.Value, estado => EstadoBtnDoseTeorica = estado);
                 Atualizar();
             });
         }
