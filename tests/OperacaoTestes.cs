@@ -178,7 +178,7 @@ namespace Irrigacao.Testes
         }
 
         [Fact]
-        public void AvaliacaoAbreVelocidadeEDoseTeoricaQueAbreADistanciaEntreLinhas()
+        public void AvaliacaoAbreVelocidadeEDoseTeoricaQueAbreADistanciaEntreLinhasSemPerderADose()
         {
             var inicio = new Inicio();
             AbrirDaAvaliacao(inicio, "Velocidade de trabalho");
@@ -187,11 +187,17 @@ namespace Irrigacao.Testes
 
             AbrirDaAvaliacao(inicio, "Dose teórica");
             var dose = Assert.IsType<DoseTeorica>(inicio.Pagina);
+            inicio.Entradas[0].Text = "3,5";
             inicio.Tocar(Solribex.Aplicacao.Irrigacao.Irrigation.Traducao.ListaTextos.DoseTeoricaDistanciaEntreLinhas);
             Assert.IsType<ConfigurarDistanciaEntreLinhas>(inicio.Pagina);
             Assert.Equal(EstadosDoBotao.Pressionado, dose.ModeloApresentacao.EstadoBtnDistanciaEntreLinhas);
-            inicio.Pagina.SendBackButtonPressed();
+            inicio.Entradas.Last().Text = "4";
+            inicio.Tocar("Confirmar");
+
+            // The distance screen opened over the dose screen: it sent its own edit and kept the dose being typed.
             Assert.Same(dose, inicio.Pagina);
+            Assert.Equal((4d, 2f), (inicio.Controlador.Parametros.DistanciaEntreLinhas, inicio.Controlador.Parametros.VolumePorPlantaEmLitros));
+            Assert.Equal("3,5", inicio.Entradas[0].Text);
         }
 
         /// <summary>Opens the evaluation of line 1 from the main screen and taps its button showing <paramref name="botao"/>.</summary>

@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel
@@ -29,6 +30,9 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel
 
         public DispositivoAplicando DispositivoAplicandoClone { get => dispositivoAplicandoClone; private set => Definir(ref dispositivoAplicandoClone, value); }
 
+        /// <summary>How many settings screens are open, one over the other.</summary>
+        internal int TelasDeEdicaoAbertas { get; set; }
+
         /// <summary>How full the tank is, from 0 to 100.</summary>
         public double PorcentagemAtualTanque
         {
@@ -44,6 +48,20 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel
         {
             DispControlando.CopiarDe(DispControlandoClone);
             DispositivoAplicando.CopiarDe(DispositivoAplicandoClone);
+            await controlador.EnviarParametrosAsync(DispControlando.Parametros);
+        }
+
+        /// <summary>
+        /// Keeps only the edits made since <paramref name="antes"/>, the clone's parameters when a settings
+        /// screen opened over another one: they go to the device and the controller, the other screen's
+        /// pending edits stay in the clone.
+        /// </summary>
+        public async Task ConfirmarEdicaoAsync(ParametrosDoDispositivo antes)
+        {
+            var clone = DispControlandoClone.Parametros;
+            foreach (var propriedade in typeof(ParametrosDoDispositivo).GetProperties().Where(p => p.CanWrite))
+                if (!Equals(propriedade.GetValue(clone), propriedade.GetValue(antes)))
+                    propriedade.SetValue(DispControlando.Parametros, propriedade.GetValue(clone));
             await controlador.EnviarParametrosAsync(DispControlando.Parametros);
         }
 
