@@ -19,7 +19,6 @@ using Solribex.Aplicacao.Login.Aplicacao.Login;
 using Solribex.Drawing.Application.Screens.SinglePrecision;
 using Xamarin.Forms;
 
-CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
 PlataformaSemTela.Iniciar();
 
 // The controller's starting parameters: these, then a JSON file or Nome=Valor pairs on the command line.

@@ -1,4 +1,3 @@
-using System.Globalization;
 using System.Linq;
 using Rg.Plugins.Popup.Services;
 using Solribex.Aplicacao.Irrigacao.Host;
@@ -20,7 +19,6 @@ namespace Irrigacao.Testes
         {
             // The headless platform has no main-thread loop, like the example host: no test runner's context either.
             System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
             PlataformaSemTela.Iniciar();
             foreach (var popUp in PopupNavigation.Instance.PopupStack)
                 PopupNavigation.Instance.RemovePageAsync(popUp);

@@ -2,6 +2,7 @@
 // platform services that Xamarin.Forms needs to run headless, with a timer that really ticks, the
 // system resources, and a rough text measure so that pages can be laid out.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Security.Cryptography;
@@ -17,9 +18,10 @@ namespace Solribex.Aplicacao.Irrigacao.Host
     {
         private static bool iniciada;
 
-        /// <summary>Sets the platform up once per process, as the tablet's Forms.Init does.</summary>
+        /// <summary>Sets the platform up once per process, as the tablet's Forms.Init does, on the tablet's pt-BR locale.</summary>
         public static void Iniciar()
         {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pt-BR");
             if (iniciada)
                 return;
             iniciada = true;
