@@ -51,7 +51,7 @@ foreach (var argumento in args)
 
 var controlador = new ControladorIrrigacaoSimulado(parametros);
 // The app's data folder (the AB lines), kept between runs.
-var app = new App(new SessaoUsuario("Operador"), false, new SinglePrecisionScreenFactory(), controlador, Path.Combine(Path.GetTempPath(), "irrigacao-exemplo"));
+var app = new App(new SessaoUsuario(), false, new SinglePrecisionScreenFactory(), controlador, Path.Combine(Path.GetTempPath(), "irrigacao-exemplo"));
 Imprimir();
 
 string linha;

@@ -33,7 +33,7 @@ namespace Irrigacao.Testes
                 TempoNoTesteDeCalibracaoPorSegundos = 0.3f,
             });
             PastaDeDados = pastaDeDados ?? System.IO.Directory.CreateTempSubdirectory("irrigacao").FullName;
-            App = new App(new SessaoUsuario("Operador"), false, new SinglePrecisionScreenFactory(), Controlador, PastaDeDados);
+            App = new App(new SessaoUsuario(), false, new SinglePrecisionScreenFactory(), Controlador, PastaDeDados);
             Tela.Dispor(Pagina);
         }
 

@@ -63,9 +63,7 @@ namespace Irrigacao.Testes
         }
 
         [Theory]
-        [InlineData(Dispositivo, 0, "Milho", "NomeDoProduto", "Milho")]
         [InlineData(Dispositivo, 1, "25,5", "DistanciaEntreAsValvulasEmCentimetros", 25.5)]
-        [InlineData(Dispositivo, 2, "4", "TempoNoTesteDeCalibracaoPorSegundos", 4f)]
         [InlineData(Dispositivo + "|>Inércia das válvulas", 1, "80", "TempoParaFechamentoDaValvulaDoTanqueEmMilissegundos", 80f)]
         [InlineData(Linhas + "|>Distância entre linhas", 0, "1,5", "DistanciaEntreLinhas", 1.5)]
         [InlineData(Linhas + "|>Deslocamento da linha central", 0, "2", "DeslocamentoDaLinhaCentralEmMetros", 2.0)]

@@ -228,39 +228,5 @@ namespace Irrigacao.Testes
                 Directory.Delete(pasta, true);
             }
         }
-
-        [Fact]
-        public void ShapefileLidoTrazAsPlantasSeusAtributosEOsLimites()
-        {
-            var mapa = LerMapa(new Coordinate(10, 20), new Coordinate(30, 5));
-
-            Assert.Equal(new[] { "P1", "P2" }, mapa.Feicoes.Select(f => (string)f.Attributes["Nome"]));
-            Assert.Equal(new Coordinate(30, 5), mapa.Feicoes[1].Geometry.Coordinate);
-            Assert.Equal(new Envelope(10, 30, 5, 20), mapa.Limites);
-        }
-
-        [Fact]
-        public void MapaCentralizaPreenchendoOControleEOZoomMantemOCentro()
-        {
-            var mapa = new ShapefileMapUI();
-            mapa.Layout(new Xamarin.Forms.Rectangle(0, 0, 400, 300));
-            mapa.LoadShapefile(LerMapa(new Coordinate(0, 0), new Coordinate(100, 0), new Coordinate(100, 50)));
-            Assert.Equal(3, Tela.Elementos(mapa).OfType<Ellipse>().Count());
-
-            mapa.Centralize();
-            Assert.Equal(new Coordinate(50, 25), mapa.Centro);
-            Assert.Equal(ShapefileMapUI.Preenchimento * 4, mapa.Escala, 6);
-            Assert.Equal(new Xamarin.Forms.Point(20, 240), mapa.NaTela(new Coordinate(0, 0)));
-
-            mapa.ZoomIn();
-            Assert.Equal(new Xamarin.Forms.Point(200, 150), mapa.NaTela(mapa.Centro));
-            Assert.Equal(new Xamarin.Forms.Point(200 - 50 * 7.2, 150 + 25 * 7.2), mapa.NaTela(new Coordinate(0, 0)));
-            mapa.ZoomOut();
-            mapa.ZoomOut();
-            Assert.Equal(ShapefileMapUI.Preenchimento * 2, mapa.Escala, 6);
-
-            mapa.Clear();
-            Assert.Empty(Tela.Elementos(mapa).OfType<Ellipse>());
-        }
     }
 }

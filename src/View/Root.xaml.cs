@@ -5,6 +5,7 @@ using Solribex.Aplicacao.Irrigacao.Irrigation.Converter;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
 using Solribex.Aplicacao.Irrigacao.Irrigation.View.PopUp;
 using Solribex.Drawing.Application.Screens.SinglePrecision;
+using Solribex.Mathematics.Model;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.Layout.XamarinForms.Controls;
 using Solribex.Presentation.View.UseCase;

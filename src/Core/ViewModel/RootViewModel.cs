@@ -56,10 +56,6 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel
 
         public ObservableCollection<NodoLinhasIrrigacaoViewModel> Linhas { get; } = new ObservableCollection<NodoLinhasIrrigacaoViewModel>();
 
-        public SessaoUsuario Usuario { get; private set; }
-
-        public bool AlturaPontoCalculado { get; private set; }
-
         public object LinhaIrrigacao { get; }
 
         public object LinhaIrrigacaoAvancadaPopUp { get; }
@@ -88,11 +84,6 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel
 
         /// <summary>Takes the tapped line's number.</summary>
         public ICommand BtnLinhaDeIrrigacao { get; }
-
-        protected override void OnStart()
-        {
-            (Usuario, AlturaPontoCalculado, _) = Input;
-        }
 
         private ICommand ComandoDePopUp<TEntrada>(object popUp, System.Func<object, TEntrada> entrada, System.Action<EstadosDoBotao> mudarEstado)
             => new Command(async parametro =>

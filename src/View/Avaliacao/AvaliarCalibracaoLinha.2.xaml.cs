@@ -4,6 +4,7 @@ using Xamarin.Forms.Xaml;
 
 using Xamarin.Forms.StyleSheets;
 using Solribex.Presentation.View;
+using Solribex.Presentation.View.Components.XamarinForms;
 using Solribex.Presentation.View.Layout.XamarinForms;
 using Solribex.Presentation.View.UseCase;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Avaliacao;

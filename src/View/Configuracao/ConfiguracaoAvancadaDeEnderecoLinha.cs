@@ -7,6 +7,7 @@ using Xamarin.Forms.Xaml;
 
 namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
 {
+    [UsingLifecycle]
     public partial class ConfiguracaoAvancadaDeEnderecoLinha : ContentPage, PresenterBase<
                                                                 ConfiguracaoAvancadaDeEnderecoLinhaViewModel, int, Void>
     {

@@ -12,7 +12,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.PopUp {
 		PresenterBase<SistemaPopUpViewModel, Void, Void>, LifecycleStep<Void, Void>, IDisposable, Presentation.View.PresenterHandle {
 		public SistemaPopUp(SistemaPopUpViewModel sistemaPopUpViewModel) {
 			// The XAML bindings reach the view model through this page's ModeloApresentacao, so it
-			// is set once here, before InitializeComponent builds them, and is also the BindingContext.
+			// is set once here and is also the BindingContext.
 			BindingContext = this.ModeloApresentacao = sistemaPopUpViewModel;
 			InitializeComponent();
 		}

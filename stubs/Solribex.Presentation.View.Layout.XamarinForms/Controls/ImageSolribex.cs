@@ -20,8 +20,6 @@ namespace Solribex.Presentation.View.Layout.XamarinForms.Controls
 
         public string SourcePath { get => (string)GetValue(SourcePathProperty); set => SetValue(SourcePathProperty, value); }
 
-        public ImageSource Imagem => imagem.Source;
-
         private static void Carregar(BindableObject bindable, object oldValue, object newValue)
         {
             var id = newValue as string;

@@ -31,6 +31,12 @@ namespace Solribex.Presentation.View.UseCase
         Task<bool> FinishWithError(Exception exception);
     }
 
+    /// <summary>Marks a page whose lifecycle the framework runs; the stand-in runs every page's.</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public sealed class UsingLifecycleAttribute : Attribute
+    {
+    }
+
     /// <summary>A page that presents <typeparamref name="TModel"/>.</summary>
     public interface PresenterBase<TModel, TIn, TOut> : LifecycleStep<TIn, TOut>, PresenterHandle, IDisposable
     {

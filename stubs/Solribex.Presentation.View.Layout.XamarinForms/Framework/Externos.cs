@@ -7,9 +7,6 @@ namespace Solribex.Aplicacao.Login.Aplicacao.Login
 {
     public class SessaoUsuario
     {
-        public SessaoUsuario(string nome) => Nome = nome;
-
-        public string Nome { get; }
     }
 }
 

@@ -29,8 +29,6 @@ namespace Solribex.Presentation.View
 
         public void Register<T>(T instance) => services[typeof(T)] = () => instance;
 
-        public void Register<T>(Func<T> factory) => services[typeof(T)] = () => factory();
-
         public T Resolve<T>() => (T)Resolve(typeof(T));
 
         /// <summary>The screen on top: the last pop-up, or else the navigation's current page.</summary>

@@ -19,8 +19,6 @@ namespace Solribex.Presentation.View.UseCase
 
         protected TIn Input { get; private set; }
 
-        public bool IsRunning => execucao != null && !execucao.Task.IsCompleted;
-
         public virtual Task<TOut> RunAsync(TIn input, PresentationExecutionContext context, CancellationToken cancellationToken = default)
         {
             Context = context;

@@ -12,7 +12,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao
 
         public ConfigurarComandosDeIrrigacaoViewModel(IrrigationViewModel irrigationViewModel) : base(irrigationViewModel)
         {
-            BtnInerciaDasValvulas = new Command(async () => await AbrirTelaAsync<ConfigurarInerciaDasValvulasDeIrrigacaoViewModel, Void, Void>(Void.Value, estado => EstadoBtnInerciaDasValvulas = estado));
+            BtnConfigurarTelaComandosDeIrrigacao = new Command(async () => await AbrirTelaAsync<ConfigurarInerciaDasValvulasDeIrrigacaoViewModel, Void, Void>(Void.Value, estado => EstadoBtnInerciaDasValvulas = estado));
         }
 
         /// <summary>The numbers of lines to choose from.</summary>
@@ -23,6 +23,6 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao
 
         public EstadosDoBotao EstadoBtnInerciaDasValvulas { get => estadoBtnInerciaDasValvulas; set => SetProperty(ref estadoBtnInerciaDasValvulas, value); }
 
-        public ICommand BtnInerciaDasValvulas { get; }
+        public ICommand BtnConfigurarTelaComandosDeIrrigacao { get; }
     }
 }

@@ -67,9 +67,6 @@ namespace Solribex.Presentation.View.Layout.XamarinForms.Controls.DataGrid
         public double BorderThickness { get => (double)GetValue(BorderThicknessProperty); set => SetValue(BorderThicknessProperty, value); }
         public float CornerRadius { get => (float)GetValue(CornerRadiusProperty); set => SetValue(CornerRadiusProperty, value); }
 
-        /// <summary>The item of the row last tapped.</summary>
-        public object ActiveRow => linhaAtiva;
-
         private static void NovaLista(BindableObject bindable, object oldValue, object newValue)
         {
             var grid = (DataGrid)bindable;
