@@ -133,6 +133,7 @@ namespace Irrigacao.Testes
         [Theory]
         [InlineData("2026-12-03 07:15:00;2.5;Talhão oeste\n2026-12-04 07:20:00;0;Pivô 1\n", 4, EstadosDoBotao.Normal)]
         [InlineData("\n", 2, EstadosDoBotao.Erro)]
+        [InlineData("2026-12-03 07:15:00;2.5;Talhão oeste\n2026-12-05 06:00:00;1,5;Vírgula\n", 2, EstadosDoBotao.Erro)]
         public async Task ImportarAcrescentaAsRetasDoArquivo(string conteudo, int retas, EstadosDoBotao estado)
         {
             var inicio = IniciarComRetas();

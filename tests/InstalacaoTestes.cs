@@ -179,10 +179,9 @@ namespace Irrigacao.Testes
             Seguir(inicio, Linhas + "|>Distância entre linhas");
             Assert.Contains("3", inicio.Textos);
 
-            Digitar(inicio, 0, "1,5");
+            Digitar(inicio, 0, "0,7");
 
-            // The label has no StringFormat, and a binding writes a number to text in the invariant culture.
-            Assert.Contains("4.5", inicio.Textos);
+            Assert.Contains("2,10", inicio.Textos);
         }
 
         [Fact]

@@ -162,15 +162,19 @@ namespace Irrigacao.Testes
             var escala = mapa.Escala;
             Tela.Tocar(Tela.Elementos(dose).OfType<ImageSolribex>().Single(i => i.Source?.EndsWith("zoomIn.png") == true));
             Assert.Equal(2 * escala, mapa.Escala, 6);
-            inicio.Tocar("Exportar arquivo");
-
+            var home = Environment.GetEnvironmentVariable("HOME");
+            var pessoal = Directory.CreateTempSubdirectory().FullName;
+            Environment.SetEnvironmentVariable("HOME", pessoal);
             try
             {
+                inicio.Tocar("Exportar arquivo");
+                Assert.StartsWith(pessoal + System.IO.Path.DirectorySeparatorChar, dose.ModeloApresentacao.ArquivoExportado);
                 Assert.Equal(new[] { "Planta;X;Y;VolumePorPlantaEmLitros;RaioDeIrrigacaoEmCentimetro", "1;0;0;3.5;45", "2;100;0;3.5;45", "3;100;50;3.5;45" }, File.ReadAllLines(dose.ModeloApresentacao.ArquivoExportado));
             }
             finally
             {
-                File.Delete(dose.ModeloApresentacao.ArquivoExportado);
+                Environment.SetEnvironmentVariable("HOME", home);
+                Directory.Delete(pessoal, true);
             }
             inicio.Tocar("Confirmar");
             Inicio.Esperar(() => inicio.Pagina is Solribex.Aplicacao.Irrigacao.Irrigation.View.Avaliacao.AvaliarCalibracaoLinha);

@@ -89,7 +89,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.Repository
             return new RetaAB
             {
                 DataDeCriacao = DateTime.ParseExact(campos[0], FormatoDaData, CultureInfo.InvariantCulture),
-                Deslocamento = double.Parse(campos[1], CultureInfo.InvariantCulture),
+                Deslocamento = double.Parse(campos[1], NumberStyles.Float, CultureInfo.InvariantCulture),
                 NomeDaReta = campos[2],
             };
         }

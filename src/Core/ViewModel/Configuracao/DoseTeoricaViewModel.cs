@@ -52,7 +52,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao
             var linhas = new[] { "Planta;X;Y;VolumePorPlantaEmLitros;RaioDeIrrigacaoEmCentimetro" }
                 .Concat((MapaDePlantas?.Feicoes ?? Enumerable.Empty<NetTopologySuite.Features.IFeature>()).Select((feicao, i) =>
                     string.Format(CultureInfo.InvariantCulture, "{0};{1};{2};{3};{4}", i + 1, feicao.Geometry.Centroid.X, feicao.Geometry.Centroid.Y, parametros.VolumePorPlantaEmLitros, parametros.RaioDeIrrigacaoEmCentimetro)));
-            ArquivoExportado = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), NomeDoArquivoExportado);
+            ArquivoExportado = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), NomeDoArquivoExportado);
             File.WriteAllLines(ArquivoExportado, linhas);
         }
     }
