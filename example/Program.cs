@@ -1,9 +1,11 @@
 // The host's part of the tablet app, on the headless stand-in platform: it hands the app a login
 // session, the controller stand-in and a screen factory, then prints the texts of the page that is
-// showing. Lines on standard input act as the user: "toque TEXTO" taps the element that shows the
-// text, "entrada N VALOR" types into the page's N-th entry, "voltar" presses back, "fundo" taps a
-// pop-up's background, "espere S" waits S seconds, "responda TEXTO" answers the prompt showing,
-// "importe CAMINHO" gives the AB-line import the file that the tablet's file picker would return.
+// showing. Lines on standard input act as the user: "toque TEXTO [N]" taps the (N-th) element that
+// shows the text and takes a tap, "entrada N [VALOR]" types into (or empties) the page's N-th entry,
+// "voltar" presses back, "fundo" taps a pop-up's background, "espere S" waits S seconds, "responda
+// TEXTO" answers the prompt showing, "importe CAMINHO" gives the AB-line import the file that the
+// tablet's file picker would return. A picture that takes a tap and shows no text is printed, and
+// tapped, under its image's file name; a text that is not on the page prints a "?" line.
 using System;
 using System.Globalization;
 using System.IO;
@@ -61,10 +63,17 @@ while ((linha = Console.ReadLine()) != null)
     var pagina = app.Contexto.CurrentPage;
     switch (partes[0])
     {
-        case "toque": Tela.Tocar(pagina, partes[1]); break;
+        case "toque":
+            // "TEXTO N" is the N-th "TEXTO", unless the page shows "TEXTO N" itself.
+            var (texto, n, fim) = (partes[1], 1, partes[1].LastIndexOf(' '));
+            if (!Tela.Textos(pagina).Contains(texto) && fim > 0 && int.TryParse(texto.Substring(fim + 1), out var enesimo))
+                (texto, n) = (texto.Substring(0, fim), enesimo);
+            try { Tela.Tocar(pagina, texto, n); }
+            catch (System.Collections.Generic.KeyNotFoundException) { Console.WriteLine($"? {linha}"); continue; }
+            break;
         case "entrada":
             var entrada = partes[1].Split(' ', 2);
-            Tela.Elementos(pagina).OfType<Entry>().ElementAt(int.Parse(entrada[0]) - 1).Text = entrada[1];
+            Tela.Elementos(pagina).OfType<Entry>().ElementAt(int.Parse(entrada[0]) - 1).Text = entrada.Length > 1 ? entrada[1] : "";
             break;
         case "voltar": pagina.SendBackButtonPressed(); break;
         case "fundo": _ = (pagina as PopupPage)?.SendBackgroundClick(); break;

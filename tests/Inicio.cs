@@ -51,7 +51,7 @@ namespace Irrigacao.Testes
 
         public Entry[] Entradas => Tela.Elementos(Pagina).OfType<Entry>().ToArray();
 
-        public void Tocar(string texto) => Tela.Tocar(Pagina, texto);
+        public void Tocar(string texto, int n = 1) => Tela.Tocar(Pagina, texto, n);
 
         /// <summary>Waits up to five seconds for what the platform's timer or a task brings about.</summary>
         public static void Esperar(System.Func<bool> condicao)

@@ -127,15 +127,15 @@ namespace Irrigacao.Testes
         }
 
         [Theory]
-        [InlineData("frmInformacao", true)]
-        [InlineData("frmInformacao1", false)]
-        public async System.Threading.Tasks.Task InformacaoDaInerciaAbreOAvisoQueFechaComVoltarOuFundo(string botao, bool fundo)
+        [InlineData(1, true)]
+        [InlineData(2, false)]
+        public async System.Threading.Tasks.Task InformacaoDaInerciaAbreOAvisoQueFechaComVoltarOuFundo(int botao, bool fundo)
         {
             var inicio = new Inicio();
             Seguir(inicio, Dispositivo + "|>Inércia das válvulas");
             var inercia = inicio.Pagina;
 
-            Tela.Tocar(inercia.FindByName<Frame>(botao));
+            inicio.Tocar("icone_informacao.png", botao);
             Assert.IsType<AvisoInerciaDaValvulaPopUp>(inicio.Pagina);
             Assert.Contains("Informação", inicio.Textos);
 

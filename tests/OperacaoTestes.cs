@@ -53,7 +53,7 @@ namespace Irrigacao.Testes
             Inicio.Esperar(() => inicio.Pagina is ConfigurarVelocidadeDeTrabalho);
             var velocidade = (ConfigurarVelocidadeDeTrabalho)inicio.Pagina;
 
-            Tela.Tocar(Tela.Elementos(velocidade).OfType<ImageSolribex>().Single(i => i.SourcePath.EndsWith("icone_informacao.png")));
+            inicio.Tocar("icone_informacao.png");
 
             Assert.IsType<AvisoDeVelocidadeTrabalhoPopUp>(inicio.Pagina);
             Assert.Contains("Aviso de velocidade", inicio.Textos);
@@ -79,9 +79,8 @@ namespace Irrigacao.Testes
             inicio.Tocar("Configuração de metas");
             Inicio.Esperar(() => inicio.Pagina is ConfiguracaoDeMetas);
             var metas = (ConfiguracaoDeMetas)inicio.Pagina;
-            Func<Element> configurar = () => Tela.Elementos(metas).Where(e => Tela.Texto(e) == "Configurar").ElementAt(linha);
 
-            Tela.Tocar(configurar());
+            inicio.Tocar("Configurar", linha + 1);
             Inicio.Esperar(() => inicio.Pagina.GetType() == tela);
             Assert.Contains(titulo, inicio.Textos);
             var entradas = inicio.Entradas;
@@ -93,7 +92,7 @@ namespace Irrigacao.Testes
             var confirmada = meta(inicio.IrrigationViewModel.DispositivoAplicando);
             Assert.Equal((9f, 3f, 0.5f), (confirmada.Maximo, confirmada.Minimo, confirmada.Desvio));
 
-            Tela.Tocar(configurar());
+            inicio.Tocar("Configurar", linha + 1);
             Inicio.Esperar(() => inicio.Pagina.GetType() == tela);
             Assert.Equal(new[] { "9", "3", "0,5" }, inicio.Entradas.Select(e => e.Text));
             inicio.Entradas[0].Text = "20";
@@ -160,7 +159,7 @@ namespace Irrigacao.Testes
             mapa.Centralize();
             dose.ModeloApresentacao.MapaDePlantas = shapeMap;
             var escala = mapa.Escala;
-            Tela.Tocar(Tela.Elementos(dose).OfType<ImageSolribex>().Single(i => i.Source?.EndsWith("zoomIn.png") == true));
+            inicio.Tocar("zoomIn.png");
             Assert.Equal(2 * escala, mapa.Escala, 6);
             var home = Environment.GetEnvironmentVariable("HOME");
             var pessoal = Directory.CreateTempSubdirectory().FullName;
@@ -212,7 +211,7 @@ namespace Irrigacao.Testes
                 inicio.Tocar("Linha 1");
                 inicio.Tocar("Avaliar calibração");
             }
-            Tela.Tocar(Tela.Elementos(inicio.Pagina).Last(e => Tela.Texto(e) == botao));
+            inicio.Tocar(botao);
         }
 
         /// <summary>Writes a point shapefile with a name per plant, and reads it back through the parser.</summary>

@@ -42,20 +42,29 @@ namespace Irrigacao.Testes
         [InlineData("Sistema", typeof(SistemaPopUp), "Configuração do aplicativo")]
         [InlineData("GPS", typeof(GpsPopUp), "Informações")]
         [InlineData("Tanque", typeof(TanquePopUp), "Encher")]
+        [InlineData("Linha 3", typeof(LinhaIrrigacaoPopUp), "Configuração avançada")]
         public async System.Threading.Tasks.Task ToqueAbreOPopUpAoLadoEFundoOuVoltarFecha(string botao, System.Type popUp, string item)
         {
             var inicio = new Inicio();
-            var alvo = (Frame)Tela.Elementos(inicio.Pagina).Last(e => Tela.Texto(e) == botao).Parent;
+            Element alvo = Tela.Elementos(inicio.Pagina).Last(e => Tela.Texto(e) == botao);
+            while (!(alvo is View view && view.GestureRecognizers.Count > 0))
+                alvo = alvo.Parent;
 
             Tela.Tocar(alvo);
 
             Assert.IsType(popUp, inicio.Pagina);
             var pagina = (PopUpPosicionavel)inicio.Pagina;
-            var barra = (VisualElement)alvo.Parent;
             Assert.Contains(item, inicio.Textos);
-            Assert.True(alvo.Width > 0);
-            Assert.Equal(barra.X + alvo.X + alvo.Width, pagina.Content.Margin.Left, 3);
-            Assert.Equal(barra.Y + alvo.Y, pagina.Content.Margin.Top, 3);
+            Tela.Dispor(pagina);
+            var conteudo = pagina.Content.Bounds;
+            double x = 0, y = 0;
+            for (var elemento = (VisualElement)alvo; elemento != null; elemento = elemento.Parent as VisualElement)
+                (x, y) = (x + elemento.X, y + elemento.Y);
+            // Whole on the screen, to the element's right or, at the screen's edge, its left, level with it unless moved up.
+            Assert.True(conteudo.Width > 0 && new Rectangle(0, 0, pagina.Width, pagina.Height).Contains(conteudo));
+            Assert.Equal(pagina.Content.Measure(conteudo.Width, double.PositiveInfinity).Request.Height, conteudo.Height, 3);
+            Assert.Equal(x + ((VisualElement)alvo).Width < pagina.Width ? x + ((VisualElement)alvo).Width : x - conteudo.Width, conteudo.Left, 3);
+            Assert.Equal(System.Math.Min(y, pagina.Height - conteudo.Height), conteudo.Top, 3);
 
             await pagina.SendBackgroundClick();
             Assert.IsType<Root>(inicio.Pagina);

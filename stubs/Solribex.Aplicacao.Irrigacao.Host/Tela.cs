@@ -2,6 +2,7 @@
 // as the renderer would (TapGestureRecognizer.SendTapped runs the command, then the Tapped handler).
 using System.Collections.Generic;
 using System.Linq;
+using Solribex.Presentation.View.Layout.XamarinForms.Controls;
 using Xamarin.Forms;
 
 namespace Solribex.Aplicacao.Irrigacao.Host
@@ -38,6 +39,9 @@ namespace Solribex.Aplicacao.Irrigacao.Host
             {
                 case Label label: return label.FormattedText?.ToString() ?? label.Text;
                 case Entry entry: return string.IsNullOrEmpty(entry.Text) ? entry.Placeholder : entry.Text;
+                // A picture that takes a tap and shows no text goes under its image's file name.
+                case ImageSolribex imagem when ComToque(imagem) is View alvo && !Elementos(alvo).Any(e => !(e is ImageSolribex) && !string.IsNullOrWhiteSpace(Texto(e))):
+                    return string.Join(".", (imagem.SourcePath ?? imagem.Source ?? "").Split('.').Reverse().Take(2).Reverse());
                 default: return null;
             }
         }
@@ -46,25 +50,28 @@ namespace Solribex.Aplicacao.Irrigacao.Host
         public static IEnumerable<string> Textos(Element raiz)
             => Elementos(raiz).Select(Texto).Where(t => !string.IsNullOrWhiteSpace(t));
 
-        /// <summary>Taps the nearest tappable element that holds the text <paramref name="texto"/>.</summary>
-        public static void Tocar(Element raiz, string texto)
+        /// <summary>Taps the <paramref name="n"/>-th element that shows the text <paramref name="texto"/> and has a tap around it.</summary>
+        public static void Tocar(Element raiz, string texto, int n = 1)
         {
-            var alvo = Elementos(raiz).FirstOrDefault(e => Texto(e) == texto)
-                ?? throw new KeyNotFoundException($"No text \"{texto}\" on the page.");
+            var alvo = Elementos(raiz).Where(e => Texto(e) == texto && ComToque(e) != null).ElementAtOrDefault(n - 1)
+                ?? throw new KeyNotFoundException($"No text \"{texto}\" that takes a tap on the page.");
             Tocar(alvo);
         }
 
         /// <summary>Taps <paramref name="elemento"/>, or the nearest element around it that takes a tap.</summary>
         public static void Tocar(Element elemento)
         {
+            var view = ComToque(elemento) ?? throw new KeyNotFoundException("Nothing around the element takes a tap.");
+            foreach (var toque in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
+                toque.SendTapped(view);
+        }
+
+        private static View ComToque(Element elemento)
+        {
             for (var atual = elemento; atual != null; atual = atual.Parent)
                 if (atual is View view && view.IsEnabled && view.GestureRecognizers.OfType<TapGestureRecognizer>().Any())
-                {
-                    foreach (var toque in view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList())
-                        toque.SendTapped(view);
-                    return;
-                }
-            throw new KeyNotFoundException("Nothing around the element takes a tap.");
+                    return view;
+            return null;
         }
     }
 }
