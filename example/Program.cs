@@ -4,7 +4,8 @@
 // shows the text and takes a tap, "entrada N [VALOR]" types into (or empties) the page's N-th entry,
 // "voltar" presses back, "fundo" taps a pop-up's background, "espere S" waits S seconds, "responda
 // TEXTO" answers the prompt showing, "importe CAMINHO" gives the AB-line import the file that the
-// tablet's file picker would return. A picture that takes a tap and shows no text is printed, and
+// tablet's file picker would return, and "importe CAMINHO.shp CAMINHO.dbf" the theoretical dose's
+// map import the two files that its two pickers would (on another page it prints a "?" line). A picture that takes a tap and shows no text is printed, and
 // tapped, under its image's file name; a text that is not on the page prints a "?" line.
 using System;
 using System.Globalization;
@@ -16,6 +17,7 @@ using Rg.Plugins.Popup.Pages;
 using Solribex.Aplicacao.Irrigacao.Host;
 using Solribex.Aplicacao.Irrigacao.Irrigation;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel;
+using Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao;
 using Solribex.Aplicacao.Irrigacao.Irrigation.View.Gerenciar;
 using Solribex.Aplicacao.Login.Aplicacao.Login;
 using Solribex.Drawing.Application.Screens.SinglePrecision;
@@ -79,7 +81,13 @@ while ((linha = Console.ReadLine()) != null)
         case "fundo": _ = (pagina as PopupPage)?.SendBackgroundClick(); break;
         case "espere": Thread.Sleep(TimeSpan.FromSeconds(double.Parse(partes[1], CultureInfo.InvariantCulture))); break;
         case "responda": DialogoDePergunta.Responder(partes.Length > 1 ? partes[1] : null); break;
-        case "importe": ((GerenciarRetaAB)pagina).ModeloApresentacao.ImportarArquivoAsync(partes[1]).Wait(); break;
+        case "importe" when pagina is GerenciarRetaAB gerenciar: gerenciar.ModeloApresentacao.ImportarArquivoAsync(partes[1]).Wait(); break;
+        case "importe" when pagina is DoseTeorica dose:
+            var arquivos = partes[1].Split(' ');
+            using (var shp = File.OpenRead(arquivos[0]))
+            using (var dbf = File.OpenRead(arquivos[1]))
+                dose.CarregarShape(shp, dbf);
+            break;
         default: Console.WriteLine($"? {linha}"); continue;
     }
     Imprimir();

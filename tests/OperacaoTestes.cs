@@ -11,8 +11,6 @@ using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
 using Solribex.Aplicacao.Irrigacao.Irrigation.View;
 using Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao;
 using Solribex.Aplicacao.Irrigacao.Irrigation.View.PopUp;
-using Solribex.Mathematics.Infrastructure.Shapefile;
-using Solribex.Mathematics.Model.GeoMapping;
 using Solribex.Presentation.View.Components.XamarinForms;
 using Solribex.Presentation.View.Layout.XamarinForms.Controls;
 using Xamarin.Forms;
@@ -153,11 +151,11 @@ namespace Irrigacao.Testes
             inicio.Entradas[0].Text = "3,5";
             inicio.Entradas[1].Text = "45";
 
-            // What ImportarShape does once the pickers hand it the two files.
-            var shapeMap = LerMapa(new Coordinate(0, 0), new Coordinate(100, 0), new Coordinate(100, 50));
-            mapa.LoadShapefile(shapeMap);
-            mapa.Centralize();
-            dose.ModeloApresentacao.MapaDePlantas = shapeMap;
+            // There is no file picker here; the two files go to what the pickers hand them to.
+            inicio.Tocar("Importar arquivo");
+            Assert.Equal(EstadosDoBotao.Erro, dose.ModeloApresentacao.EstadoBtnImportarArquivo);
+            CarregarMapa(dose, new Coordinate(0, 0), new Coordinate(100, 0), new Coordinate(100, 50));
+            Assert.Equal((EstadosDoBotao.Normal, 3), (dose.ModeloApresentacao.EstadoBtnImportarArquivo, mapa.Mapa.Feicoes.Count));
             var escala = mapa.Escala;
             inicio.Tocar("zoomIn.png");
             Assert.Equal(2 * escala, mapa.Escala, 6);
@@ -175,6 +173,11 @@ namespace Irrigacao.Testes
                 Environment.SetEnvironmentVariable("HOME", home);
                 Directory.Delete(pessoal, true);
             }
+
+            // Files that do not read as a shapefile leave no map.
+            using (var texto = new MemoryStream(System.Text.Encoding.UTF8.GetBytes("Planta;X;Y\n1;0;0\n")))
+                dose.CarregarShape(texto, texto);
+            Assert.Equal((EstadosDoBotao.Erro, null, null), (dose.ModeloApresentacao.EstadoBtnImportarArquivo, dose.ModeloApresentacao.MapaDePlantas, mapa.Mapa));
             inicio.Tocar("Confirmar");
             Inicio.Esperar(() => inicio.Pagina is Solribex.Aplicacao.Irrigacao.Irrigation.View.Avaliacao.AvaliarCalibracaoLinha);
             Assert.Equal((3.5f, 45d), (inicio.Controlador.Parametros.VolumePorPlantaEmLitros, inicio.Controlador.Parametros.RaioDeIrrigacaoEmCentimetro));
@@ -214,8 +217,8 @@ namespace Irrigacao.Testes
             inicio.Tocar(botao);
         }
 
-        /// <summary>Writes a point shapefile with a name per plant, and reads it back through the parser.</summary>
-        private static ShapeMap LerMapa(params Coordinate[] plantas)
+        /// <summary>Writes a point shapefile with a name per plant, and hands its two files to the dose screen's import.</summary>
+        private static void CarregarMapa(DoseTeorica dose, params Coordinate[] plantas)
         {
             var pasta = Directory.CreateTempSubdirectory().FullName;
             try
@@ -224,7 +227,7 @@ namespace Irrigacao.Testes
                 NetTopologySuite.IO.Esri.Shapefile.WriteAllFeatures(feicoes, System.IO.Path.Combine(pasta, "plantas.shp"));
                 using (var shp = File.OpenRead(System.IO.Path.Combine(pasta, "plantas.shp")))
                 using (var dbf = File.OpenRead(System.IO.Path.Combine(pasta, "plantas.dbf")))
-                    return ShapefileParser.ReadShapeFile(shp, dbf);
+                    dose.CarregarShape(shp, dbf);
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using Solribex.Presentation.View;
 using Solribex.Presentation.View.UseCase;
 using Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao;
@@ -59,22 +60,50 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
             ShapeUIMapaPlantas.Clear();
             ModeloApresentacao.MapaDePlantas = null;
 
-            // Both files are picked before anything is read, so cancelling either picker leaves
-            // the map cleared and empty.
-            var resultShape = await FilePicker.PickAsync(new PickOptions { PickerTitle = "Selecione um Arquivo .shp" }).WithSync();
-            var resultAttributes = await FilePicker.PickAsync(new PickOptions { PickerTitle = "Selecione um Arquivo .dbf" }).WithSync();
-
-            if (resultShape != null && resultAttributes != null)
+            try
             {
-                var streamShape = await resultShape.OpenReadAsync().WithSync();
-                var streamAttributes = await resultAttributes.OpenReadAsync().WithSync();
+                // Both files are picked before anything is read, so cancelling either picker leaves
+                // the map cleared and empty.
+                var resultShape = await FilePicker.PickAsync(new PickOptions { PickerTitle = "Selecione um Arquivo .shp" }).WithSync();
+                var resultAttributes = await FilePicker.PickAsync(new PickOptions { PickerTitle = "Selecione um Arquivo .dbf" }).WithSync();
 
+                if (resultShape != null && resultAttributes != null)
+                {
+                    var streamShape = await resultShape.OpenReadAsync().WithSync();
+                    var streamAttributes = await resultAttributes.OpenReadAsync().WithSync();
+
+                    CarregarShape(streamShape, streamAttributes);
+                }
+            }
+            catch (Exception)
+            {
+                // The device has no file picker.
+                ModeloApresentacao.EstadoBtnImportarArquivo = EstadosDoBotao.Erro;
+            }
+        }
+
+        /// <summary>
+        /// Shows the plant map read from the two streams that the pickers opened. The button ends
+        /// Erro, with no map, when they do not read as a shapefile.
+        /// </summary>
+        public void CarregarShape(Stream streamShape, Stream streamAttributes)
+        {
+            ModeloApresentacao.EstadoBtnImportarArquivo = EstadosDoBotao.Pressionado;
+            try
+            {
                 // The shape stream and the attribute stream must come from matching files; the
                 // parser receives both together.
                 ShapeMap shapeMap = ShapefileParser.ReadShapeFile(streamShape, streamAttributes);
                 ShapeUIMapaPlantas.LoadShapefile(shapeMap);
                 ModeloApresentacao.MapaDePlantas = shapeMap;
                 ShapeUIMapaPlantas.Centralize();
+                ModeloApresentacao.EstadoBtnImportarArquivo = EstadosDoBotao.Normal;
+            }
+            catch (Exception)
+            {
+                ShapeUIMapaPlantas.Clear();
+                ModeloApresentacao.MapaDePlantas = null;
+                ModeloApresentacao.EstadoBtnImportarArquivo = EstadosDoBotao.Erro;
             }
         }
 
