@@ -5,8 +5,9 @@
 // "voltar" presses back, "fundo" taps a pop-up's background, "espere S" waits S seconds, "responda
 // TEXTO" answers the prompt showing, "importe CAMINHO" gives the AB-line import the file that the
 // tablet's file picker would return, and "importe CAMINHO.shp CAMINHO.dbf" the theoretical dose's
-// map import the two files that its two pickers would (on another page it prints a "?" line). A picture that takes a tap and shows no text is printed, and
-// tapped, under its image's file name; a text that is not on the page prints a "?" line.
+// map import the two files that its two pickers would (on another page it prints a "?" line). A
+// picture that takes a tap and shows no text is printed, and tapped, under its image's file name; a
+// text that is not on the page prints a "?" line.
 using System;
 using System.Globalization;
 using System.IO;
