@@ -69,8 +69,8 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
 
                 if (resultShape != null && resultAttributes != null)
                 {
-                    var streamShape = await resultShape.OpenReadAsync().WithSync();
-                    var streamAttributes = await resultAttributes.OpenReadAsync().WithSync();
+                    using var streamShape = await resultShape.OpenReadAsync().WithSync();
+                    using var streamAttributes = await resultAttributes.OpenReadAsync().WithSync();
 
                     CarregarShape(streamShape, streamAttributes);
                 }
