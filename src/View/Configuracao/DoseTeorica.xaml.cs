@@ -77,7 +77,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
             }
             catch (Exception)
             {
-                // The device has no file picker.
+                // The device has no file picker, or a picked file cannot be opened.
                 ModeloApresentacao.EstadoBtnImportarArquivo = EstadosDoBotao.Erro;
             }
         }
