@@ -44,20 +44,17 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View
         public Task<Void> RunAsync((Aplicacao.Login.Aplicacao.Login.SessaoUsuario, bool, SinglePrecisionScreenFactory) input, PresentationExecutionContext context,
             CancellationToken cancellationToken = default)
         {
-            // The view model is reached through the PresentationModelBase cast. If it does not
-            // derive from that type with this input tuple, the cast yields null and the call
-            // throws NullReferenceException.
-            return (ModeloApresentacao as PresentationModelBase<(Aplicacao.Login.Aplicacao.Login.SessaoUsuario, bool, SinglePrecisionScreenFactory), Void>).RunAsync(input, context, cancellationToken);
+            return ModeloApresentacao.RunAsync(input, context, cancellationToken);
         }
 
         public Task<bool> Finish(Void result)
         {
-            return (ModeloApresentacao as PresentationModelBase<(Aplicacao.Login.Aplicacao.Login.SessaoUsuario, bool, SinglePrecisionScreenFactory), Void>).Finish(result);
+            return ModeloApresentacao.Finish(result);
         }
 
         public Task<bool> FinishWithError(Exception exception)
         {
-            return (ModeloApresentacao as PresentationModelBase<(Aplicacao.Login.Aplicacao.Login.SessaoUsuario, bool, SinglePrecisionScreenFactory), Void>).FinishWithError(exception);
+            return ModeloApresentacao.FinishWithError(exception);
         }
 
         /// <summary>

@@ -36,7 +36,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
 		string PresenterHandle.Title => base.Title;
 
 		public Task<Void> RunAsync(int input, PresentationExecutionContext context, CancellationToken cancellationToken = default) =>
-			((PresentationModelBase<int, Void>)ModeloApresentacao).RunAsync(input, context, cancellationToken);
+			ModeloApresentacao.RunAsync(input, context, cancellationToken);
 
 		/// <summary>
 		/// Returning true keeps the platform from popping the page; the view model's

@@ -35,16 +35,16 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
         /// Finish, FinishWithError and RunAsync all hand off to the view model, which owns the
         /// page's result.
         /// </summary>
-        public Task<bool> Finish(Void result) => (ModeloApresentacao as PresentationModelBase<Void, Void>).Finish(result);
+        public Task<bool> Finish(Void result) => ModeloApresentacao.Finish(result);
 
-        public Task<bool> FinishWithError(Exception exception) => (ModeloApresentacao as PresentationModelBase<Void, Void>).FinishWithError(exception);
+        public Task<bool> FinishWithError(Exception exception) => ModeloApresentacao.FinishWithError(exception);
 
-        public Task<Void> RunAsync(Void input, PresentationExecutionContext context, CancellationToken cancellationToken = default) => (ModeloApresentacao as PresentationModelBase<Void, Void>).RunAsync(input, context, cancellationToken);
+        public Task<Void> RunAsync(Void input, PresentationExecutionContext context, CancellationToken cancellationToken = default) => ModeloApresentacao.RunAsync(input, context, cancellationToken);
 
 
         protected override bool OnBackButtonPressed()
         {
-            (ModeloApresentacao as Core.ViewModel.ModeloApresentacao<Void, Void>).VoltarComBackButtonPressAsync(Void.Value);
+            ModeloApresentacao.VoltarComBackButtonPressAsync(Void.Value);
             // Returning true stops the platform's default back navigation, so leaving the page is
             // left to the view model's back handling, which is not awaited here.
             return true;

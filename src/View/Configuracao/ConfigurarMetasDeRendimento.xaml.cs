@@ -15,7 +15,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
     {
       // The view model is assigned before InitializeComponent so the XAML bindings can resolve
       // ModeloApresentacao as soon as they load.
-      this.BindingContext = (object) (this.ModeloApresentacao = configurarMetasDeRendimentoViewModel);
+      this.BindingContext = this.ModeloApresentacao = configurarMetasDeRendimentoViewModel;
       this.InitializeComponent();
     }
 

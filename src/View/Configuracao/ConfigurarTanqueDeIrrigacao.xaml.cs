@@ -25,16 +25,15 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao
         public void Dispose() { }
 
         /// <summary>
-        /// Finish, FinishWithError and RunAsync all hand off to the view model, viewed as its
-        /// PresentationModelBase&lt;Void, Void&gt;.
+        /// Finish, FinishWithError and RunAsync all hand off to the view model.
         /// </summary>
-        public Task<bool> Finish(Void result) => ((PresentationModelBase<Void, Void>)ModeloApresentacao).Finish(result);
-        public Task<bool> FinishWithError(Exception exception) => ((PresentationModelBase<Void, Void>)ModeloApresentacao).FinishWithError(exception);
+        public Task<bool> Finish(Void result) => ModeloApresentacao.Finish(result);
+        public Task<bool> FinishWithError(Exception exception) => ModeloApresentacao.FinishWithError(exception);
 
         public Task<Void> RunAsync(Void input,
             Solribex.Presentation.View.PresentationExecutionContext context,
             System.Threading.CancellationToken cancellationToken = default(System.Threading.CancellationToken))
-            => ((PresentationModelBase<Void, Void>)ModeloApresentacao).RunAsync(input, context, cancellationToken);
+            => ModeloApresentacao.RunAsync(input, context, cancellationToken);
 
         /// <summary>
         /// Returning true stops the platform's default pop, so leaving the screen goes only through
