@@ -7,12 +7,12 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Configuracao;
 [Xamarin.Forms.Xaml.XamlCompilation(Xamarin.Forms.Xaml.XamlCompilationOptions.Compile)]
 public partial class ConfigurarMetasDeAreaTrabalhada : Xamarin.Forms.ContentPage, Solribex.Presentation.View.UseCase.PresenterBase<Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao.ConfigurarMetasDeAreaTrabalhadaViewModel, Void, Void>, Solribex.Presentation.View.UseCase.LifecycleStep<Void, Void>
 {
-    public ConfigurarMetasDeAreaTrabalhada(Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao.ConfigurarMetasDeAreaTrabalhadaViewModel configurarMetasDeVelocidadeViewModel)
+    public ConfigurarMetasDeAreaTrabalhada(Solribex.Aplicacao.Irrigacao.Irrigation.Core.ViewModel.Configuracao.ConfigurarMetasDeAreaTrabalhadaViewModel configurarMetasDeAreaTrabalhadaViewModel)
     {
         // BindingContext and ModeloApresentacao are set before InitializeComponent so the XAML
         // bindings, which reach the view model through ModeloApresentacao, resolve when the page
         // is built.
-        BindingContext = ModeloApresentacao = configurarMetasDeVelocidadeViewModel;
+        BindingContext = ModeloApresentacao = configurarMetasDeAreaTrabalhadaViewModel;
 
         InitializeComponent();
     }

@@ -12,11 +12,11 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Teste
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TesteDeVolumeLinhaEtapa2 : ContentPage, PresenterBase<TesteDeVolumeLinhaEtapa2ViewModel, Tuple<int, int>, Void>
     {
-        public TesteDeVolumeLinhaEtapa2(TesteDeVolumeLinhaEtapa2ViewModel testeDeVolumeLinhaViewModel)
+        public TesteDeVolumeLinhaEtapa2(TesteDeVolumeLinhaEtapa2ViewModel testeDeVolumeLinhaEtapa2ViewModel)
         {
             // The view model is assigned before InitializeComponent so the XAML bindings resolve
             // against it during construction.
-            this.BindingContext = ModeloApresentacao = testeDeVolumeLinhaViewModel;
+            this.BindingContext = ModeloApresentacao = testeDeVolumeLinhaEtapa2ViewModel;
             InitializeComponent();
         }
 

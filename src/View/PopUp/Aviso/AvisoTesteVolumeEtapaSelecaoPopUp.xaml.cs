@@ -22,11 +22,11 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.PopUp.Aviso
 
         #region Construtores
 
-        public AvisoTesteVolumeEtapaSelecaoPopUp(AvisoTesteVolumeEtapaSelecaoPopUpViewModel avisoTesteVolumePopUpViewModel)
+        public AvisoTesteVolumeEtapaSelecaoPopUp(AvisoTesteVolumeEtapaSelecaoPopUpViewModel avisoTesteVolumeEtapaSelecaoPopUpViewModel)
         {
             // Set before InitializeComponent, so compiled XAML bindings resolve against the view
             // model when the page is built.
-            this.BindingContext = this.ModeloApresentacao = avisoTesteVolumePopUpViewModel;
+            this.BindingContext = this.ModeloApresentacao = avisoTesteVolumeEtapaSelecaoPopUpViewModel;
 
             this.InitializeComponent();
         }
