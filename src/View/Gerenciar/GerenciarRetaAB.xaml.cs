@@ -38,7 +38,7 @@ namespace Solribex.Aplicacao.Irrigacao.Irrigation.View.Gerenciar
         protected override bool OnBackButtonPressed()
         {
             ModeloApresentacao.VoltarComBackButtonPressAsync(Void.Value);
-            // Returning true cancels the platform's default back navigation, leaving leaving the
+            // Returning true cancels the platform's default back navigation, leaving the
             // page to the view model.
             return true;
         }
